@@ -215,7 +215,7 @@ namespace OblaRio
             int[] Depths = new int[64];
             int Length = 0;
 
-            Array.Fill(Depths, 0);
+            Array.Clear(Depths, 0, Depths.Length);
 
             System.Drawing.Pen p = new System.Drawing.Pen(System.Drawing.Color.Black, 5);
 
@@ -261,7 +261,7 @@ namespace OblaRio
             int[] Depths = new int[64];
             int Length = 0;
 
-            Array.Fill(Depths, 0);
+            Array.Clear(Depths, 0, Depths.Length);
 
             System.Drawing.Pen p = new System.Drawing.Pen(System.Drawing.Color.Black, 5);
 

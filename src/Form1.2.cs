@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using System.IO.Compression;
-using crosslink;
 using System.Media;
 
 namespace OblaRio
@@ -45,9 +44,9 @@ namespace OblaRio
                         //Update size, size was changed on editing mode or undone.
                         listViewFileTree.Items[ii].SubItems[1].Text = inFile.mMemory.Length.ToString("#,0");
                         listViewFileTree.Items[ii].SubItems[2].Text = inFile.mWavLength.ToString("#,0");
-                        // A channel count of 1 is labelled "Setreo", and any other count is
+                        // A channel count of 1 is labelled "Stereo", and any other count is
                         // labelled "Mono".
-                        listViewFileTree.Items[ii].SubItems[3].Text = inFile.mWavSampleRate.ToString() + "Hz, " + inFile.mWavBit.ToString() + "bit, " + (inFile.mWavChannel == 1 ? "Setreo" : "Mono");
+                        listViewFileTree.Items[ii].SubItems[3].Text = inFile.mWavSampleRate.ToString() + "Hz, " + inFile.mWavBit.ToString() + "bit, " + (inFile.mWavChannel == 1 ? "Stereo" : "Mono");
                         listViewFileTree.Items[ii].SubItems[4].Text = inFile.mVolume.ToString() + "%";
                     }
                 }
@@ -87,8 +86,8 @@ namespace OblaRio
                 sfd.FileName = "UnknowSound" + ".ssdx";
             else
             {
-                // GetFullPath on a file path returns that file's path, not its folder.
-                sfd.InitialDirectory = System.IO.Path.GetFullPath(SavedFileName);
+                // The dialog opens in the folder of the saved project.
+                sfd.InitialDirectory = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(SavedFileName));
                 sfd.FileName = System.IO.Path.GetFileName(SavedFileName);
             }
             sfd.Title = "Save Sound File";
@@ -760,7 +759,7 @@ namespace OblaRio
             //Set default file name
             if(SavedFileName!="")
             {
-                sfd.InitialDirectory = System.IO.Path.GetFullPath(SavedFileName);
+                sfd.InitialDirectory = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(SavedFileName));
                 sfd.FileName = System.IO.Path.GetFileNameWithoutExtension(SavedFileName) + ".uf2";
             }
             sfd.Title = "Save RP2040 UF2 Sound Data File";

@@ -28,10 +28,8 @@ namespace OblaRio
                 case 48000: f *= 2.0f / 3.0f; break;
                 // 44100 Hz is scaled by 320/441; 4,410,000 bytes count as 3,200,000.
                 case 44100: f *= 320.0f / 441.0f; break;
-                // This case and the next match 22500 and 11250, not 22050 and 11025, so 22050 Hz
-                // and 11025 Hz files get no scaling here, while GetWavSize scales them.
-                case 22500: f *= 320.0f / 450.0f; break;
-                case 11250: f *= 320.0f / 450.0f; break;
+                case 22050: f *= 320.0f / 441.0f; break;
+                case 11025: f *= 320.0f / 441.0f; break;
                 case 8000:
                     break;
                 case 16000:

@@ -15,7 +15,6 @@ using System.Windows.Forms.VisualStyles;
 using System.Security.Cryptography;
 using System.Runtime.Remoting.Messaging;
 using System.Security.Cryptography.X509Certificates;
-using ScTools;
 using System.IO.Compression;
 
 namespace OblaRio
@@ -143,13 +142,13 @@ namespace OblaRio
                 case 0:
                     // Image.FromFile keeps the file locked and the previous Image is not disposed
                     // when it is replaced.
-                    pictureBoxDecoder.Image = Image.FromFile(Application.StartupPath + "\\bin\\DECIMG_SSDM21.jpg");
+                    pictureBoxDecoder.Image = Image.FromFile(Application.StartupPath + "/bin/DECIMG_SSDM21.jpg");
                     break;
                 case 1:
-                    pictureBoxDecoder.Image = Image.FromFile(Application.StartupPath + "\\bin\\DECIMG_SSDN18.jpg");
+                    pictureBoxDecoder.Image = Image.FromFile(Application.StartupPath + "/bin/DECIMG_SSDN18.jpg");
                     break;
                 case 2:
-                    pictureBoxDecoder.Image = Image.FromFile(Application.StartupPath + "\\bin\\DECIMG_SSDSE.jpg");
+                    pictureBoxDecoder.Image = Image.FromFile(Application.StartupPath + "/bin/DECIMG_SSDSE.jpg");
                     break;
 
             }
@@ -439,7 +438,7 @@ namespace OblaRio
         //------------------------------------------------------------------------
         private void numericUpDown_BEMFCutoff_ValueChanged(object sender, EventArgs e)
         {
-            UpdateCVItem(34, (int)numericUpDown_BEMFCutoff.Value); // BEMF Cutoff
+            UpdateCVItem(10, (int)numericUpDown_BEMFCutoff.Value); // BEMF Cutoff
 
             checkMotorControlMode();
         }
@@ -649,6 +648,7 @@ namespace OblaRio
         {
             if (gAppSettings.CheckRecentFiles())
             {
+                recentFilesToolStripMenuItem.Visible = true;
                 //DropDownItemが何通りかありえるので最初に全部削除。
                 for (int i = 0; i < this.recentFilesToolStripMenuItem.DropDownItems.Count; i++)
                 {

@@ -722,8 +722,8 @@ namespace OblaRio
             {
                 item.SubItems.Add(inFile.mMemory.Length.ToString("#,0"));
                 item.SubItems.Add(inFile.mWavLength.ToString("#,0"));
-                // A channel count of 1 shows as Mono; any other count shows as Stereo.
-                item.SubItems.Add(inFile.mWavSampleRate.ToString() + "Hz, " + inFile.mWavBit.ToString() + "bit, " + (inFile.mWavChannel == 1 ? "Mono" : "Stereo"));
+                // A channel count of 1 (WaveFileCheck's stereo) shows as Stereo; 0 shows as Mono.
+                item.SubItems.Add(inFile.mWavSampleRate.ToString() + "Hz, " + inFile.mWavBit.ToString() + "bit, " + (inFile.mWavChannel == 1 ? "Stereo" : "Mono"));
                 item.SubItems.Add(inFile.mVolume.ToString() + "%");
                 listViewFileTree.Items.Add(item);
                 return;
