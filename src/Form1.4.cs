@@ -987,8 +987,8 @@ namespace OblaRio
             comboBox_AUX_8.SelectedIndex = int.Parse(listView_CVlist.Items[193].SubItems[2].Text);
             // The track bars accept 1–16. Out-of-range tone values are clamped here, so a CV of 32
             // shows as 16.
-            trackBar_ToneControl_Tremble.Value = Math.Min(Math.Max(int.Parse(listView_CVlist.Items[195].SubItems[2].Text), 1), 16);
-            trackBar_ToneControl_Bass.Value = Math.Min(Math.Max(int.Parse(listView_CVlist.Items[196].SubItems[2].Text), 1), 16);
+            trackBar_ToneControl_Tremble.Value = Math.Min(Math.Max(int.Parse(listView_CVlist.Items[196].SubItems[2].Text), 1), 16);
+            trackBar_ToneControl_Bass.Value = Math.Min(Math.Max(int.Parse(listView_CVlist.Items[195].SubItems[2].Text), 1), 16);
             // CV29 bits: 0 is reverse, 1 is speed steps, 3 is RailCom, 4 is the speed curve and 5
             // is the long address.
             int num3 = int.Parse(listView_CVlist.Items[28].SubItems[2].Text);
