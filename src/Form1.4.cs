@@ -1097,6 +1097,7 @@ namespace OblaRio
             // connection state.
             if (gFlag_LoadSoundDataInfo)
             {
+                gFlag_LoadSoundDataInfo = false;
                 LoadDecoderSoundData();
                 // Auto-export runs only when the setting is on and the decoder reports an active
                 // sound whose title, date and notes are all empty, and a file name has already
