@@ -989,12 +989,13 @@ namespace OblaRio
             // shows as 16.
             trackBar_ToneControl_Tremble.Value = Math.Min(Math.Max(int.Parse(listView_CVlist.Items[196].SubItems[2].Text), 1), 16);
             trackBar_ToneControl_Bass.Value = Math.Min(Math.Max(int.Parse(listView_CVlist.Items[195].SubItems[2].Text), 1), 16);
-            // CV29 bits: 0 is reverse, 1 is speed steps, 3 is RailCom, 4 is the speed curve and 5
-            // is the long address.
+            // CV29 bits: 0 is reverse, 1 is speed steps, 2 is analog mode, 3 is RailCom, 4 is the
+            // speed curve and 5 is the long address.
             int num3 = int.Parse(listView_CVlist.Items[28].SubItems[2].Text);
             comboBox_SpeedCurveEnable.SelectedIndex = (((num3 >> 4) & 1) == 1) ? 1 : 0;
             checkBox_CV29_LongAddr.Checked = ((num3 >> 5) & 1) == 1;
             checkBox_CV29_RailCom.Checked = ((num3 >> 3) & 1) == 1;
+            checkBox_CV29_Analog.Checked = ((num3 >> 2) & 1) == 1;
             checkBox_CV29_SpeedStep.Checked = ((num3 >> 1) & 1) == 1;
             checkBox_CV29_Rev.Checked = (num3 & 1) == 1;
             // The long address is (CV17 & 0x3F) × 256 + CV18. For example, CV17 = 196 and CV18 =

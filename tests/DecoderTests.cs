@@ -29,7 +29,6 @@ namespace OblaRio.Tests
                 Environment.SetEnvironmentVariable(setting[0], setting[1].Trim('\''));
             }
             var f = Form1Access.Loaded();
-            f.Get<Timer>("timerDriveSearch").Stop();
             f.Call("timerDriveSearch_Tick", null, EventArgs.Empty);
             return f;
         }

@@ -45,12 +45,11 @@ namespace OblaRio.Tests
             d.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
         };
 
-        // A loaded main window whose 2 s decoder search stays off while dialogs run. Its lists get
-        // their handles, without which Mono keeps no selection and raises no selection change.
+        // A loaded main window whose lists get their handles, without which Mono keeps no
+        // selection and raises no selection change.
         public static Form1 Open()
         {
             var f = Form1Access.Loaded();
-            f.Get<Timer>("timerDriveSearch").Stop();
             foreach (string list in new[] { "listViewFlowTree", "listView_SoundFlow", "listView_CVlist" })
                 f.Get<ListView>(list).Handle.ToString();
             return f;

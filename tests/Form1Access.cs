@@ -14,6 +14,8 @@ namespace OblaRio.Tests
         {
             var f = new Form1();
             f.Call("Form1_Load", f, EventArgs.Empty);
+            // A test ticks the drive search itself, so that no window's tick runs inside a later test.
+            f.Get<System.Windows.Forms.Timer>("timerDriveSearch").Stop();
             return f;
         }
 
