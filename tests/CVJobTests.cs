@@ -79,7 +79,7 @@ namespace OblaRio.Tests
         }
 
         [Fact]
-        public void CVImportKeepsBassAndTreble()
+        public void CVEditorsShowAndWriteTheirOwnCVs()
         {
             using (var f = Dialogs.Open())
             {
@@ -93,6 +93,8 @@ namespace OblaRio.Tests
                 f.Call("LoadCVDataFromFile", bin);
                 Assert.Equal(new[] { "5", "10" }, new[] { CV(f, 196), CV(f, 197) });
                 Assert.Equal(5, f.Get<TrackBar>("trackBar_ToneControl_Bass").Value);
+                f.Get<NumericUpDown>("numericUpDown_BEMFCutoff").Value = 7;
+                Assert.Equal("7", CV(f, 10));
             }
         }
 

@@ -59,6 +59,10 @@ namespace OblaRio.Tests
             Assert.Equal("1.2.3", f.Get<Label>("label_DecoderVer").Text);
             Assert.Equal(comm.DecoderType + " - 1.2.3", f.Get<ToolStripStatusLabel>("toolStripStatusLabel2").Text);
             Assert.Equal("Title : Steam\r\nDate : 2024.02.15\r\nNotes : Notes\r\n", f.Get<Label>("label_DecoderSoundInfo").Text);
+            // The sound information is read once per detection, not on every tick.
+            f.Get<Label>("label_DecoderSoundInfo").Text = "";
+            f.Call("timerDriveSearch_Tick", null, EventArgs.Empty);
+            Assert.Equal("", f.Get<Label>("label_DecoderSoundInfo").Text);
             f.Dispose();
         }
 
