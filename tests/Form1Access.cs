@@ -36,10 +36,5 @@ namespace OblaRio.Tests
         {
             return (T)typeof(Form1).GetField(name, All).GetValue(f);
         }
-
-        public static void Set(this Form1 f, string name, object value)
-        {
-            typeof(Form1).GetField(name, All).SetValue(f, value);
-        }
     }
 }
