@@ -352,6 +352,7 @@ namespace OblaRio
 
         private void newProjectToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            SavedFileName = "";
             ClearProject();
         }
 

@@ -234,7 +234,7 @@ namespace OblaRio
                 {   //何か登録ファイルがあったら新たにインスタンスを立てて表示する
                     // When the current project is not empty, it is left untouched and the project
                     // opens in a new process of this executable with the path as an argument.
-                    System.Diagnostics.Process.Start(Application.ExecutablePath, files[0]);
+                    System.Diagnostics.Process.Start(Application.ExecutablePath, "\"" + files[0] + "\"");
                 }
             }
             else

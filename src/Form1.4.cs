@@ -922,14 +922,13 @@ namespace OblaRio
             // CV118 is clamped to 3–40 here. That is narrower than CVValueCheck, which only
             // replaces 0 or values over 40.
             numericUpDown_BEMFMeasurementGap.Value = MinMax(int.Parse(listView_CVlist.Items[117].SubItems[2].Text), 3, 40);
-            // CV65: the low nibble holds the kick voltage and the high nibble holds a count. For
-            // example, 0x37 gives voltage 7 and count 3.
+            // CV65 holds the kick voltage (0–255). Both CV65 and CV64 are read before any of
+            // these controls is set, since each control's handler writes them.
             int num = int.Parse(listView_CVlist.Items[64].SubItems[2].Text);
-            numericUpDown_KickStartVolt.Value = num & 0xF;
-            numericUpDown_KickStartCnt.Value = (num / 16) & 0xF;
             // CV64: bits 0–4 hold the kick count and bits 5–7 hold the adjustment. For example,
             // 0xA5 = 165 gives count 5, and 165 >> 5 = 5, which gives +1.
             int num2 = int.Parse(listView_CVlist.Items[63].SubItems[2].Text);
+            numericUpDown_KickStartVolt.Value = num;
             numericUpDown_KickStartCnt.Value = num2 & 0x1F;
             // A count of zero forces the adjustment to 0, whatever the upper bits are.
             if ((num2 & 0x1F) == 0)
@@ -985,10 +984,10 @@ namespace OblaRio
             comboBox_AUX_6.SelectedIndex = int.Parse(listView_CVlist.Items[191].SubItems[2].Text);
             comboBox_AUX_7.SelectedIndex = int.Parse(listView_CVlist.Items[192].SubItems[2].Text);
             comboBox_AUX_8.SelectedIndex = int.Parse(listView_CVlist.Items[193].SubItems[2].Text);
-            // The track bars accept 1–16. Out-of-range tone values are clamped here, so a CV of 32
-            // shows as 16.
-            trackBar_ToneControl_Tremble.Value = Math.Min(Math.Max(int.Parse(listView_CVlist.Items[196].SubItems[2].Text), 1), 16);
-            trackBar_ToneControl_Bass.Value = Math.Min(Math.Max(int.Parse(listView_CVlist.Items[195].SubItems[2].Text), 1), 16);
+            // The track bars accept 1–32. Out-of-range tone values are clamped here, so a CV of 40
+            // shows as 32.
+            trackBar_ToneControl_Tremble.Value = Math.Min(Math.Max(int.Parse(listView_CVlist.Items[196].SubItems[2].Text), 1), 32);
+            trackBar_ToneControl_Bass.Value = Math.Min(Math.Max(int.Parse(listView_CVlist.Items[195].SubItems[2].Text), 1), 32);
             // CV29 bits: 0 is reverse, 1 is speed steps, 2 is analog mode, 3 is RailCom, 4 is the
             // speed curve and 5 is the long address.
             int num3 = int.Parse(listView_CVlist.Items[28].SubItems[2].Text);

@@ -1078,16 +1078,16 @@ namespace OblaRio
                     string strNewFileName = dlg.textBox1.Text;
                     if (strNewFileName != "")
                     {
-                        if (GetFileListIndex(strNewFileName) >= 0)
-                        {
-                            MessageBox.Show("Already registered! Can't copy.");
-                            return;
-                        }
-
                         //拡張子が違う場合はcsvにする。
                         if (Path.GetExtension(strNewFileName) != ".csv")
                         {
                             strNewFileName = Path.GetFileNameWithoutExtension(strNewFileName) + ".csv";
+                        }
+
+                        if (GetFileListIndex(Path.GetFileName(strNewFileName)) >= 0)
+                        {
+                            MessageBox.Show("Already registered! Can't copy.");
+                            return;
                         }
 
                         if (Path.GetExtension(strNewFileName) == ".csv")

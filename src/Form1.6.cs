@@ -238,6 +238,7 @@ namespace OblaRio
                 {
                     listView_CVlist.Items[i].SubItems[2].Text = dlg.listView1.Items[i].SubItems[3].Text;
                 }
+                UpdateCVEditors();
             }
             dlg.Close();
         }
@@ -811,13 +812,13 @@ namespace OblaRio
                 }
                 int replaceFilecount = replacSoundFlow_SoundFile(aFilename, Path.GetFileName(openFlow.FileName));
 
-                if (listViewFlowTree.SelectedItems.Count > 0)
+                if (mLastSelectedSoundFlowName != "")
                 {
-                    int dataIndex = GetFileListIndex(listViewFlowTree.SelectedItems[0].SubItems[0].Text);
+                    int dataIndex = GetFileListIndex(mLastSelectedSoundFlowName);
                     if (dataIndex >= 0)
                     {
-                        // The selected sequence is reopened so that the view shows the replaced
-                        // file names.
+                        // The sequence open in the editor is reopened so that the view shows the
+                        // replaced file names.
                         OpenSoundFlow(mDataList[dataIndex], dataIndex);
                     }
                 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Xml.Serialization;
 
 namespace OblaRio
@@ -120,21 +121,23 @@ namespace OblaRio
         }
 
         /// <summary>
-        /// One "KEY,VALUE" line per entry.
+        /// One "KEY,VALUE" line per entry. A value's backslashes and line breaks are written as
+        /// \\, \r and \n, so that a multi-line value stays on its line.
         /// </summary>
         public string SaveToTexts()
         {
             string outText = "";
             foreach (var item in Params)
             {
-                outText += item.Key + "," + item.Value + "\r\n";
+                outText += item.Key + "," + item.Value.Replace("\\", "\\\\").Replace("\r", "\\r").Replace("\n", "\\n") + "\r\n";
             }
             return outText;
         }
 
         /// <summary>
         /// Replaces the entries with the "KEY,VALUE" lines of the text. The value runs from the
-        /// first comma to the end of the line, so it may hold commas itself.
+        /// first comma to the end of the line, so it may hold commas itself; \\, \r and \n in it are
+        /// turned back.
         /// </summary>
         public void LoadParamFromTexts(string inTexts)
         {
@@ -145,7 +148,7 @@ namespace OblaRio
             while ((textLine = sReader.ReadLine()) != null)
             {
                 string[] texts = textLine.Split(new char[] { ',' }, 2);
-                SetParam(texts[0], (texts.Length > 1) ? texts[1] : "");
+                SetParam(texts[0], (texts.Length > 1) ? Regex.Replace(texts[1], @"\\[\\rn]", m => (m.Value == @"\r") ? "\r" : (m.Value == @"\n") ? "\n" : @"\") : "");
             }
         }
     }

@@ -29,7 +29,7 @@ namespace OblaRio.Tests
                 Assert.Equal("Memory usage 101% [ERROR]", f.Get<ToolStripStatusLabel>("toolStatusLabel_FileSizeSum").Text);
 
                 f.Get<TextBox>("textBox_DataTitle").Text = "Steam 1";
-                f.Get<TextBox>("textBox_DataDescription").Text = "Two cylinders";
+                f.Get<TextBox>("textBox_DataDescription").Text = "Two cylinders, 2\r\nsecond line";
                 f.Press("button_setToday_Click");
                 f.Call("SetSoundDataInfo");
                 foreach (string box in new[] { "textBox_DataTitle", "textBox_DataVer", "textBox_DataDescription" })
@@ -37,7 +37,7 @@ namespace OblaRio.Tests
                 f.Call("GetSoundDataInfo");
                 Assert.Equal("Steam 1", f.Get<TextBox>("textBox_DataTitle").Text);
                 Assert.Equal(DateTime.Today.ToString("yyyy.MM.dd"), f.Get<TextBox>("textBox_DataVer").Text);
-                Assert.Equal("Two cylinders", f.Get<TextBox>("textBox_DataDescription").Text);
+                Assert.Equal("Two cylinders, 2\r\nsecond line", f.Get<TextBox>("textBox_DataDescription").Text);
             }
         }
 
@@ -87,12 +87,18 @@ namespace OblaRio.Tests
                 using (var s = File.Create(bin))
                     f.Call("SaveCVData", s);
                 byte[] bytes = File.ReadAllBytes(bin);
-                bytes[195] = 5;
+                bytes[63] = 197;
+                bytes[64] = 0x37;
+                bytes[195] = 20;
                 bytes[196] = 10;
                 File.WriteAllBytes(bin, bytes);
                 f.Call("LoadCVDataFromFile", bin);
-                Assert.Equal(new[] { "5", "10" }, new[] { CV(f, 196), CV(f, 197) });
-                Assert.Equal(5, f.Get<TrackBar>("trackBar_ToneControl_Bass").Value);
+                Assert.Equal(20, f.Get<TrackBar>("trackBar_ToneControl_Bass").Value);
+                Assert.Equal(0x37, f.Get<NumericUpDown>("numericUpDown_KickStartVolt").Value);
+                // Showing them in the editors changes none of them: the export keeps CV64, CV65 and CV196.
+                var back = new MemoryStream();
+                f.Call("SaveCVData", back);
+                Assert.Equal(new byte[] { 197, 0x37, 20, 10 }, new[] { 63, 64, 195, 196 }.Select(i => back.ToArray()[i]));
                 f.Get<NumericUpDown>("numericUpDown_BEMFCutoff").Value = 7;
                 Assert.Equal("7", CV(f, 10));
             }

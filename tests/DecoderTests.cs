@@ -15,11 +15,11 @@ namespace OblaRio.Tests
         readonly string firmware = Path.Combine(Application.StartupPath, "firmware");
         Process decoder;
 
-        // Starts the stand-in (decoder 201, CV29 = 6) and sets the port it prints for the WMI stand-in.
+        // Starts the stand-in (decoder 201, long address 1234) and sets the port it prints for the WMI stand-in.
         Form1 Detected()
         {
             var info = new ProcessStartInfo("python3", Path.Combine(Application.StartupPath, "../../../../stubs/decoder/decoder.py")
-                + " --link " + link + " --pid 201 --fver 1.2.3 --title Steam --ver 2024.02.15 --description Notes --cv 29=6")
+                + " --link " + link + " --pid 201 --fver 1.2.3 --title Steam --ver 2024.02.15 --description Notes --cv 29=34 --cv 17=196 --cv 18=210")
             { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             decoder = Process.Start(info);
             decoder.BeginErrorReadLine();
@@ -63,6 +63,15 @@ namespace OblaRio.Tests
             f.Get<Label>("label_DecoderSoundInfo").Text = "";
             f.Call("timerDriveSearch_Tick", null, EventArgs.Empty);
             Assert.Equal("", f.Get<Label>("label_DecoderSoundInfo").Text);
+
+            // A stopped stand-in takes its port away, as an unplugged decoder does: the next tick clears the fields.
+            Process.Start("kill", decoder.Id.ToString()).WaitForExit();
+            decoder.WaitForExit();
+            decoder = null;
+            f.Call("timerDriveSearch_Tick", null, EventArgs.Empty);
+            Assert.Equal(SmileComm.DecoderState.None, comm.State);
+            Assert.Equal("-", f.Get<Label>("label_DecoderType").Text);
+            Assert.Equal("Unknown decoder/firmware", f.Get<ToolStripStatusLabel>("toolStripStatusLabel2").Text);
             f.Dispose();
         }
 
@@ -86,9 +95,12 @@ namespace OblaRio.Tests
             Application.Idle += idle;
             f.Call("cVProgrammingToolStripMenuItem_Click", null, EventArgs.Empty);
 
-            // CV3 keeps the project's 120 only if the decoder held the value written to it.
+            // CV3 keeps the project's 120 only if the decoder held the value written to it; the
+            // address editor shows the decoder's long address.
             var cvs = f.Get<ListView>("listView_CVlist").Items;
-            Assert.Equal(new[] { "0", "120", "6" }, new[] { 1, 2, 28 }.Select(i => cvs[i].SubItems[2].Text));
+            Assert.Equal(new[] { "0", "120", "34" }, new[] { 1, 2, 28 }.Select(i => cvs[i].SubItems[2].Text));
+            Assert.True(f.Get<CheckBox>("checkBox_CV29_LongAddr").Checked);
+            Assert.Equal(1234, f.Get<NumericUpDown>("numericUpDown_LocAddr").Value);
             f.Dispose();
         }
 

@@ -121,6 +121,9 @@ namespace OblaRio.Tests
                 Dialogs.Answer(() => f.Press("toolStripMenuItem23_Click"), Dialogs.Input("c"));
                 Assert.Equal(new[] { "b.csv", "c.csv" }, tree.Items.Cast<ListViewItem>().Select(i => i.Text));
                 Assert.Equal(Flow(f, "b.csv"), Flow(f, "c.csv"));
+                Select(tree, "b.csv");
+                Dialogs.Answer(() => f.Press("toolStripMenuItem23_Click"), Dialogs.Input("c"), Dialogs.Yes);
+                Assert.Equal(new[] { "b.csv", "c.csv" }, tree.Items.Cast<ListViewItem>().Select(i => i.Text));
 
                 Select(tree, "c.csv");
                 string export = Path.Combine(Dialogs.TempDir(), "out.csv");

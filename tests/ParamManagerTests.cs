@@ -49,15 +49,15 @@ namespace OblaRio.Tests
         {
             var pm = new ParamManager();
             pm.SetParam("DATATITLE", "Steam");
-            pm.SetParam("DATADESCRIPTION", "a, b");
+            pm.SetParam("DATADESCRIPTION", "a, b\r\nc:\\new");
             string txt = pm.SaveToTexts();
-            Assert.Equal("DATATITLE,Steam\r\nDATADESCRIPTION,a, b\r\n", txt);
+            Assert.Equal("DATATITLE,Steam\r\nDATADESCRIPTION,a, b\\r\\nc:\\\\new\r\n", txt);
 
             var back = new ParamManager();
             back.SetParam("DATAVER", "old");
             back.LoadParamFromTexts(txt);
             Assert.Equal("Steam", back.GetParam("DATATITLE"));
-            Assert.Equal("a, b", back.GetParam("DATADESCRIPTION"));
+            Assert.Equal("a, b\r\nc:\\new", back.GetParam("DATADESCRIPTION"));
             Assert.Equal("", back.GetParam("DATAVER"));
         }
 

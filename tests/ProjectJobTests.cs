@@ -117,6 +117,7 @@ namespace OblaRio.Tests
             f.Call("RegisterImportFile", Projects.File(dir, "main.csv", "wait,100,,\r\n"));
             f.Get<TextBox>("textBox_DataTitle").Text = "Steam";
             f.Call("SetCVValueFromList", 29, 2);
+            f.Call("SaveProject", Path.Combine(dir, "first.ssdx"));
 
             f.Press("newProjectToolStripMenuItem_Click");
 
@@ -124,6 +125,11 @@ namespace OblaRio.Tests
             Assert.Empty(f.Rows("listViewFlowTree"));
             Assert.Equal("", f.Get<TextBox>("textBox_DataTitle").Text);
             Assert.Equal(10, f.Call("GetCVValueFromList", 29));
+            // Overwrite asks for a name, as for a project never saved.
+            string offered = null;
+            Dialogs.Answer(() => f.Press("overwriteProjectToolStripMenuItem_Click"),
+                d => { offered = d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text; d.DialogResult = DialogResult.Cancel; });
+            Assert.Equal("UnknowSound.ssdx", offered);
         }
 
         [Fact]
@@ -210,12 +216,15 @@ namespace OblaRio.Tests
             Assert.Equal("32000Hz, 16bit, Stereo", f.Rows("listViewFileTree", 3)[0]);
             Assert.Equal("150%", f.Rows("listViewFileTree", 4)[0]);
 
+            // The flow open in the editor, not selected in the flow list, is reopened rewritten.
+            f.Call("OpenSoundFlow", f.Data("main.csv"), 0);
             select();
             Dialogs.Answer(() => f.Press("replaceToOtherSoundToolStripMenuItem_Click"),
                 Dialogs.File(Projects.File(dir, "bell.wav", Projects.Wav(1, 16000, 10))), Dialogs.Ok);
             Assert.Equal(new[] { "main.csv", "bell.wav" }, f.Names());
             Assert.Equal(new[] { "bell.wav" }, f.Rows("listViewFileTree"));
-            Assert.Equal("play,bell.wav,,\r\n", f.Data("main.csv").Text());
+            f.Call("SaveSoundFlowTemp", false);
+            Assert.StartsWith("play,bell.wav,", f.Data("main.csv").Text());
 
             select();
             string exported = Path.Combine(dir, "out.wav");

@@ -7,8 +7,9 @@
 //     DeviceID     the /dev path, e.g. /dev/ttyACM0
 //     PNPDeviceID  "USB\VID_xxxx&PID_yyyy\<serial>", as Windows gives it
 //     Caption      "USB Serial Device (<DeviceID>)"
-// plus, when the environment setting OBLARIO_DECODER_PORT is set, that port with the PNP device ID
-// in OBLARIO_DECODER_PNP: the decoder stand-in (stubs/decoder) prints both settings.
+// plus, when the environment setting OBLARIO_DECODER_PORT is set and that path exists, that port
+// with the PNP device ID in OBLARIO_DECODER_PNP: the decoder stand-in (stubs/decoder) prints both
+// settings.
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
@@ -62,7 +63,8 @@ namespace System.Management
             }
 
             string decoderPort = Environment.GetEnvironmentVariable("OBLARIO_DECODER_PORT");
-            if (string.IsNullOrEmpty(decoderPort) == false)
+            // Like an unplugged USB port, the stand-in's port is listed only while its path exists.
+            if (string.IsNullOrEmpty(decoderPort) == false && File.Exists(decoderPort))
             {
                 ports.Add(new ManagementBaseObject(decoderPort,
                     Environment.GetEnvironmentVariable("OBLARIO_DECODER_PNP") ?? "",
