@@ -38,10 +38,13 @@ namespace OblaRio.Tests
 
         public static Action<Form> Input(string text) => d => { ((FormInputDlg)d).textBox1.Text = text; Ok(d); };
 
+        // The file-name box of an open or save box.
+        public static ComboBox FileName(Form d) => d.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+
         // Types the path as the file name of an open or save box and presses its Open/Save button.
         public static Action<Form> File(string path) => d =>
         {
-            d.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            FileName(d).Text = path;
             d.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
         };
 
@@ -70,8 +73,7 @@ namespace OblaRio.Tests
         static string Rows(Form1 f) => string.Join(" ", f.Get<ListView>("listView_SoundFlow").Items.Cast<ListViewItem>()
             .Select(i => i.Text + ":" + string.Join(",", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text))));
 
-        static string Flow(Form1 f, string name) => f.Get<List<DataFileClass>>("mDataList").Where(d => d.mFileName == name)
-            .Select(d => System.Text.Encoding.UTF8.GetString(d.mMemory.ToArray())).SingleOrDefault();
+        static string Flow(Form1 f, string name) => f.Data(name)?.Text();
 
         static void Select(ListView v, string text)
         {

@@ -128,7 +128,7 @@ namespace OblaRio.Tests
             // Overwrite asks for a name, as for a project never saved.
             string offered = null;
             Dialogs.Answer(() => f.Press("overwriteProjectToolStripMenuItem_Click"),
-                d => { offered = d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text; d.DialogResult = DialogResult.Cancel; });
+                d => { offered = Dialogs.FileName(d).Text; d.DialogResult = DialogResult.Cancel; });
             Assert.Equal("UnknowSound.ssdx", offered);
         }
 
