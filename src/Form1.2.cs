@@ -18,8 +18,9 @@ namespace OblaRio
         /// <param name="inFile"></param>
         private void UpdateOneFileListView(DataFileClass inFile)
         {
-            // The extension match is case-sensitive, so ".CSV" and ".WAV" files update no row.
-            if (Path.GetExtension(inFile.mFileName) == ".csv")
+            // The extension is compared in lower case, as listing does, so ".CSV" and ".WAV" files
+            // update their rows too.
+            if (Path.GetExtension(inFile.mFileName).ToLower() == ".csv")
             {
                 //Sound flow control file or DCC setting
                 for (int ii = 0; ii < listViewFlowTree.Items.Count; ii++)
@@ -34,7 +35,7 @@ namespace OblaRio
                 //Resort
                 listViewFileTree.Sort();
             }
-            else if (Path.GetExtension(inFile.mFileName) == ".wav")
+            else if (Path.GetExtension(inFile.mFileName).ToLower() == ".wav")
             {
                 //Search the file name in the view list
                 for (int ii = 0; ii < listViewFileTree.Items.Count; ii++)
@@ -122,7 +123,7 @@ namespace OblaRio
             FileStream fs = File.Open(inFileName, FileMode.Create, FileAccess.Write);
 
             //Zip file open
-            ZipArchive zipArchive = new ZipArchive(fs, ZipArchiveMode.Create, false, Encoding.GetEncoding("shift_jis"));
+            ZipArchive zipArchive = new ZipArchive(fs, ZipArchiveMode.Create, true, Encoding.GetEncoding("shift_jis"));
 
             //Set up ZipArchive
             foreach (DataFileClass inItem in this.mDataList)
@@ -139,15 +140,16 @@ namespace OblaRio
                 }
             }
 
+            // The archive must be disposed before the size is read and the file is closed, because
+            // disposing it writes the central directory. It leaves fs open for that.
+            zipArchive.Dispose();
+
             //Window status bar, Show file size , Max size is 15M byte(15728640)
             toolStatusLabel_FileSizeSum.Text = fs.Length.ToString("#,0") + " bytes (" + ((float)fs.Length / (float)0x00F00000).ToString("P0") + ")";
 
             //Change Wirodow title.
             ChangeTitle(Path.GetFileName(inFileName));
 
-            // The archive must be disposed before the file is closed, because disposing it writes
-            // the central directory.
-            zipArchive.Dispose();
             fs.Close();
         }
 
@@ -287,7 +289,7 @@ namespace OblaRio
         private void OpenSoundFlow(DataFileClass inItem,int inIndex)
         {
             string tmpName = inItem.mFileName;
-            if (Path.GetExtension(tmpName) == ".csv")
+            if (Path.GetExtension(tmpName).ToLower() == ".csv")
             {
                 //Sound flow data csv file
                 tabControl1.SelectedTab = tabFlow;
@@ -300,7 +302,7 @@ namespace OblaRio
                 checkSoundFlow(false);
                 extractWaveFiles();
             }
-            else if(Path.GetExtension(tmpName)==".wav")
+            else if(Path.GetExtension(tmpName).ToLower()==".wav")
             {
                 //Sound file
             }
@@ -516,8 +518,8 @@ namespace OblaRio
 
             for (int ii = 0; ii < this.mDataList.Count; ii++)
             {
-                // Matching here ignores case, but GetFileListIndex compares exactly. A name that
-                // differs only in case is found here and then not removed, so the import stops.
+                // Matching here ignores case, so a name that differs only in case counts as present
+                // and is the one replaced.
                 if (this.mDataList[ii].mFileName.ToLower() == inFileName.ToLower())
                     IsExist = true;
             }
@@ -540,9 +542,9 @@ namespace OblaRio
                                     MessageBoxDefaultButton.Button2,
                                     MessageBoxOptions.RightAlign)== DialogResult.Yes)
                 {
-                    int delIndex = GetFileListIndex(Path.GetFileName(inFileName));
-                    // A delIndex below 0 means only a case difference matched, and the import is
-                    // abandoned.
+                    // Looked up ignoring case, as SearchFile matched, so a name that differs only in
+                    // case is replaced too.
+                    int delIndex = this.mDataList.FindIndex(d => d.mFileName.ToLower() == Path.GetFileName(inFileName).ToLower());
                     if (delIndex >= 0)
                         this.mDataList.RemoveAt(delIndex);
                     else
@@ -553,7 +555,7 @@ namespace OblaRio
             }
 
             //Check file type and generate memory stream from file stream
-            if (Path.GetExtension(inFileName) == ".csv")
+            if (Path.GetExtension(inFileName).ToLower() == ".csv")
             {
                 DataFileClass newItem = new DataFileClass();
                 newItem.mFileName = Path.GetFileName(inFileName);
@@ -582,7 +584,7 @@ namespace OblaRio
                 this.mDataList.Add(newItem);
                 AddFileListView(newItem);
             }
-            else if (Path.GetExtension(inFileName) == ".wav")
+            else if (Path.GetExtension(inFileName).ToLower() == ".wav")
             {
                 //Remove stereo to monoral, and save from inFileStream to newItem.mMemory
 
@@ -725,9 +727,8 @@ namespace OblaRio
             bool isExistMainCSV = false;
             for (int ii = 0; ii < mDataList.Count; ii++)
             {
-                // The match ignores case, but ExportDSFS and ExportUF2 look for exactly
-                // "main.csv".
-                if (mDataList[ii].mFileName.ToLower() == "main.csv")
+                // The match is exact, as ExportDSFS and ExportUF2 look for exactly "main.csv".
+                if (mDataList[ii].mFileName == "main.csv")
                 {
                     isExistMainCSV = true;
                     break;
@@ -851,17 +852,24 @@ namespace OblaRio
                     if (item.mFileName == "main.csv" || item.mFileName == CVDEFAULTFILE || item.mFileName == SOUNDINFOFILE)
                         continue;
 
-                    if (Path.GetExtension(item.mFileName) == ".wav")
+                    if (Path.GetExtension(item.mFileName).ToLower() == ".wav")
                     {
                         bw.Write(item.mFileID);
                         bw.Write((uint)item.mMemory.Length);
                         bw.Write(item.mMemory.ToArray(), 0, (int)item.mMemory.Length);
                     }
-                    else if (Path.GetExtension(item.mFileName) == ".csv")
+                    else if (Path.GetExtension(item.mFileName).ToLower() == ".csv")
                     {
                         bw.Write(item.mFileID);
                         string tmpCsvText = "";
-                        RenewalCSV_Stream(item.mMemory, out tmpCsvText);
+                        // The reader gets a copy, since it disposes its stream. A flow naming a
+                        // missing file ends the export, and the unfinished file is removed.
+                        if (RenewalCSV_Stream(new MemoryStream(item.mMemory.ToArray()), out tmpCsvText) == false)
+                        {
+                            fs.Close();
+                            File.Delete(inFileName);
+                            return;
+                        }
                         using (MemoryStream csvStream = new MemoryStream())
                         using (StreamWriter sw = new StreamWriter(csvStream))
                         {
@@ -934,7 +942,7 @@ namespace OblaRio
             foreach (DataFileClass inItem in this.mDataList)
             {
                 string tmpFileName = inItem.mFileName;
-                if (Path.GetExtension(inItem.mFileName) == ".wav")
+                if (Path.GetExtension(inItem.mFileName).ToLower() == ".wav")
                 {
                     // WAV files go into the image under their hex ID name instead of the user's
                     // name, which keeps names short and in step with the fileinfo.txt rows.
@@ -974,7 +982,7 @@ namespace OblaRio
                         sumTargetDirBytes += stmOut.Length;
                     }
                 }
-                else if (Path.GetExtension(inItem.mFileName) == ".csv")
+                else if (Path.GetExtension(inItem.mFileName).ToLower() == ".csv")
                 {
                     if (inItem.mFileName == "main.csv")
                     {
@@ -1168,8 +1176,7 @@ namespace OblaRio
             bool isSucceeded = true;
             string tmpExportTempData = "";
             // Disposing the StreamReader also disposes inStream. The caller's stream is therefore
-            // closed after this call, and that includes an item's mMemory when ExportDSFS passes
-            // it in.
+            // closed after this call, so ExportDSFS passes a copy of an item's mMemory.
             using (StreamReader sr = new StreamReader(inStream))
             {
                 while (!sr.EndOfStream)
@@ -1200,7 +1207,7 @@ namespace OblaRio
                                         {
                                             isFound = true;
 
-                                            tmpRoutine += "," + item.mFileID.ToString("X") + System.IO.Path.GetExtension(item.mFileName);
+                                            tmpRoutine += "," + item.mFileID.ToString("X") + System.IO.Path.GetExtension(item.mFileName).ToLower();
                                             break;
                                         }
                                     }
@@ -1274,15 +1281,15 @@ namespace OblaRio
                 // order.
                 item.mFileID = (uint)fileID;
 
-                if (Path.GetExtension(item.mFileName) == ".wav")
+                if (Path.GetExtension(item.mFileName).ToLower() == ".wav")
                 {
-                    fileInformation += item.mFileID.ToString("X") + Path.GetExtension(item.mFileName) + ",";
+                    fileInformation += item.mFileID.ToString("X") + Path.GetExtension(item.mFileName).ToLower() + ",";
                     fileInformation += fileID.ToString() + ",";
                     fileInformation += GetWavType(item.mWavBit, item.mWavChannel, item.mWavSampleRate) + ",";
                     fileInformation += GetWavSize(item.mWavSampleRate, item.mWavDataSize).ToString() + ",";
                     fileInformation += item.mWavBlockSize.ToString() + ",";
                 }
-                else if (Path.GetExtension(item.mFileName) == ".csv")
+                else if (Path.GetExtension(item.mFileName).ToLower() == ".csv")
                 {
                     if (item.mFileName == "main.csv")
                     {
@@ -1290,7 +1297,7 @@ namespace OblaRio
                     }
                     else
                     {
-                        fileInformation += item.mFileID.ToString("X") + Path.GetExtension(item.mFileName) + ",";
+                        fileInformation += item.mFileID.ToString("X") + Path.GetExtension(item.mFileName).ToLower() + ",";
                     }
 
                     fileInformation += fileID.ToString() + ",";

@@ -112,9 +112,9 @@ namespace OblaRio
                 case 11025:
                 case 22050:
                 case 44100:
-                    // The multiply happens before the divide, in uint. Inputs above about 13.4 MB
-                    // (uint.MaxValue / 320) wrap around before the division.
-                    newSize = 320 * inWavSize / 441;
+                    // The multiply happens before the divide, in ulong, so large inputs do not wrap
+                    // around before the division.
+                    newSize = (uint)(320UL * inWavSize / 441);
                     break;
                 case 48000:
                     newSize = 2 * inWavSize / 3;
@@ -483,7 +483,7 @@ namespace OblaRio
             string lbls = "";
             for (int i = 0; i < listView_SoundFlow.Items.Count; i++)
             {
-                if (listView_SoundFlow.Items[i].SubItems[1].Text.ToLower() == "label")
+                if (listView_SoundFlow.Items[i].SubItems[1].Text.ToLower() == "label" && listView_SoundFlow.Items[i].SubItems.Count > 2)
                 {
                     lbls += listView_SoundFlow.Items[i].SubItems[2].Text;
                     // The separator is skipped only when the label is the very last row, so a
@@ -585,9 +585,8 @@ namespace OblaRio
 
         private void buttonAddFlowItem_Click(object sender, EventArgs e)
         {
-            // The count is checked before insertion, so the list can reach 130 rows despite the
-            // message.
-            if (listView_SoundFlow.Items.Count > 128)
+            // The count is checked before insertion, so the list stops at 128 rows.
+            if (listView_SoundFlow.Items.Count >= 128)
             {
                 MessageBox.Show("SoundFlow items must be under 128.", "Error!");
                 return;

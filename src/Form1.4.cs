@@ -37,11 +37,17 @@ namespace OblaRio
             {
                 string text2 = listView_SoundFlow.Items[i].SubItems[1].Text;
                 string text3 = "";
+                string text4 = "";
                 // Rows may have only the command column. When the argument is missing, text3 stays
-                // empty, so the file lookup below fails rather than throwing.
+                // empty, so the file lookup below fails rather than throwing; text4 likewise holds
+                // the first label of an "if".
                 if (listView_SoundFlow.Items[i].SubItems.Count > 2)
                 {
                     text3 = listView_SoundFlow.Items[i].SubItems[2].Text;
+                }
+                if (listView_SoundFlow.Items[i].SubItems.Count > 3)
+                {
+                    text4 = listView_SoundFlow.Items[i].SubItems[3].Text;
                 }
                 // These commands take a sound file name. The name must match an entry already
                 // loaded into mDataList exactly, including case.
@@ -57,11 +63,11 @@ namespace OblaRio
                     // message changes.
                     if (mSelectedIndex >= 0)
                     {
-                        listBoxConsole.Items.Add("Error101 (" + text + ":" + i + "): <" + listView_SoundFlow.Items[i].SubItems[2].Text + "> is not found in this flow.");
+                        listBoxConsole.Items.Add("Error101 (" + text + ":" + i + "): <" + text3 + "> is not found in this flow.");
                     }
                     else
                     {
-                        listBoxConsole.Items.Add("Error101 (Unknown file:" + i + "): <" + listView_SoundFlow.Items[i].SubItems[2].Text + "> is not found in this flow.");
+                        listBoxConsole.Items.Add("Error101 (Unknown file:" + i + "): <" + text3 + "> is not found in this flow.");
                     }
                     num++;
                 }
@@ -69,7 +75,7 @@ namespace OblaRio
                 {
                     // A label is valid if any "label" row in the same flow has the same name. It
                     // does not matter whether the label comes before or after the jump.
-                    if (SearchLabel(listView_SoundFlow.Items[i].SubItems[2].Text))
+                    if (SearchLabel(text3))
                     {
                         SetFlowItemBackColor(i);
                         continue;
@@ -77,7 +83,7 @@ namespace OblaRio
                     listView_SoundFlow.Items[i].BackColor = Color.Red;
                     if (mSelectedIndex >= 0)
                     {
-                        listBoxConsole.Items.Add("Error102 (" + text + ":" + i + "): Label <" + listView_SoundFlow.Items[i].SubItems[2].Text + "> is not found in this flow.");
+                        listBoxConsole.Items.Add("Error102 (" + text + ":" + i + "): Label <" + text3 + "> is not found in this flow.");
                     }
                     num++;
                 }
@@ -85,7 +91,7 @@ namespace OblaRio
                 {
                     // The first label of an "if" is required. The second label, in column 4, is
                     // optional.
-                    if (SearchLabel(listView_SoundFlow.Items[i].SubItems[3].Text))
+                    if (SearchLabel(text4))
                     {
                         SetFlowItemBackColor(i);
                     }
@@ -94,7 +100,7 @@ namespace OblaRio
                         listView_SoundFlow.Items[i].BackColor = Color.Red;
                         if (mSelectedIndex >= 0)
                         {
-                            listBoxConsole.Items.Add("Error102 (" + text + ":" + i + "): Label <" + listView_SoundFlow.Items[i].SubItems[3].Text + "> is not found in this flow.");
+                            listBoxConsole.Items.Add("Error102 (" + text + ":" + i + "): Label <" + text4 + "> is not found in this flow.");
                         }
                         num++;
                     }
@@ -104,12 +110,12 @@ namespace OblaRio
                     {
                         continue;
                     }
-                    // An empty second label counts as "no branch" and is not an error. This
-                    // repaints the row even if the first label failed just above. In that case the
-                    // red marking is lost, although the error is still counted.
+                    // An empty second label counts as "no branch" and is not an error. The row keeps
+                    // the red marking when the first label failed just above.
                     if (listView_SoundFlow.Items[i].SubItems[4].Text == "" || SearchLabel(listView_SoundFlow.Items[i].SubItems[4].Text))
                     {
-                        SetFlowItemBackColor(i);
+                        if (listView_SoundFlow.Items[i].BackColor != Color.Red)
+                            SetFlowItemBackColor(i);
                         continue;
                     }
                     listView_SoundFlow.Items[i].BackColor = Color.Red;
@@ -195,15 +201,15 @@ namespace OblaRio
         }
 
         /// <summary>
-        /// Scans the whole flow and does not stop at the first match. Every row must have at least
-        /// three columns, or SubItems[2] throws.
+        /// Scans the whole flow and does not stop at the first match. A "label" row without a name
+        /// matches nothing.
         /// </summary>
         public bool SearchLabel(string inLabelName)
         {
             int num = -1;
             for (int i = 0; i < listView_SoundFlow.Items.Count; i++)
             {
-                if (listView_SoundFlow.Items[i].SubItems[1].Text == "label" && listView_SoundFlow.Items[i].SubItems[2].Text == inLabelName)
+                if (listView_SoundFlow.Items[i].SubItems[1].Text == "label" && listView_SoundFlow.Items[i].SubItems.Count > 2 && listView_SoundFlow.Items[i].SubItems[2].Text == inLabelName)
                 {
                     num = i;
                 }
@@ -281,9 +287,9 @@ namespace OblaRio
             {
                 for (int i = 0; i < 256; i++)
                 {
-                    // ReadByte returns -1 past the end of a short file. That -1 is stored as the
-                    // CV text unless CVValueCheck replaces it.
-                    int num = fileStream.ReadByte();
+                    // ReadByte returns -1 past the end of a short file. Such a CV is taken as 0, as
+                    // ClearCVList left it, and CVValueCheck may still replace it.
+                    int num = Math.Max(fileStream.ReadByte(), 0);
                     listView_CVlist.Items[i].SubItems[2].Text = CVValueCheck(i + 1, num).ToString();
                 }
             }
@@ -301,7 +307,7 @@ namespace OblaRio
             ClearCVList();
             for (int i = 0; i < 256; i++)
             {
-                int num = inStream.ReadByte();
+                int num = Math.Max(inStream.ReadByte(), 0);
                 listView_CVlist.Items[i].SubItems[2].Text = CVValueCheck(i + 1, num).ToString();
             }
             UpdateCVEditors();

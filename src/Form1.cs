@@ -463,6 +463,7 @@ namespace OblaRio
                 }
                 catch
                 {
+                    serialPort1.Close();
                     return;
                 }
 
@@ -485,6 +486,7 @@ namespace OblaRio
                 }
                 catch
                 {
+                    serialPort1.Close();
                     return;
                 }
                 if (timeout == false)
@@ -494,10 +496,20 @@ namespace OblaRio
 
                     bef_time = System.Environment.TickCount;
                     int cnt = 0;
-                    // Reading stops at a line beginning with "FIN", when the receive buffer is
-                    // empty at the loop check, or after 2 seconds from the first reply byte.
-                    while (serialPort1.BytesToRead > 0)
+                    // Reading stops at a line beginning with "FIN", or after 2 seconds from the
+                    // first reply byte; a reply that pauses between lines is waited for.
+                    while (true)
                     {
+                        if (serialPort1.BytesToRead == 0)
+                        {
+                            if (System.Environment.TickCount - bef_time > 2 * 1000)
+                            {
+                                timeout = true;
+                                break;
+                            }
+                            System.Threading.Thread.Sleep(0);
+                            continue;
+                        }
                         string s = serialPort1.ReadLine();
 
                         comlist.Add(s.Trim());
@@ -526,22 +538,21 @@ namespace OblaRio
                             if (comlist[i].IndexOf("DATATITLE") == 0)
                             {
                                 // Offset 10 skips the nine-character "DATATITLE" prefix plus one
-                                // separator character, so the line must carry something after the
-                                // prefix.
-                                CurrentSound_title = comlist[i].Substring(RAMMON_CMD_DCCTURNOUT);
+                                // separator character; a bare prefix gives an empty value.
+                                CurrentSound_title = comlist[i].Substring(Math.Min(RAMMON_CMD_DCCTURNOUT, comlist[i].Length));
                                 info = info + "Title : " + CurrentSound_title + "\r\n";
                             }
                             else if (comlist[i].IndexOf("DATAVER") == 0)
                             {
                                 // Offset 8 skips "DATAVER" (7 characters) plus one separator.
-                                CurrentSound_date = comlist[i].Substring(8);
+                                CurrentSound_date = comlist[i].Substring(Math.Min(8, comlist[i].Length));
                                 info = info + "Date : " + CurrentSound_date + "\r\n";
                             }
                             else if (comlist[i].IndexOf("DATADESCRIPTION") == 0)
                             {
                                 // Offset 16 skips "DATADESCRIPTION" (15 characters) plus one
                                 // separator.
-                                CurrentSound_notes = comlist[i].Substring(16);
+                                CurrentSound_notes = comlist[i].Substring(Math.Min(16, comlist[i].Length));
                                 info = info + "Notes : " + CurrentSound_notes + "\r\n";
                             }
                         }
@@ -672,9 +683,9 @@ namespace OblaRio
             // Every file starts at 100% volume until volume data is applied.
             file.mVolume = 100;
 
-            // This comparison is case-sensitive, so only lowercase ".wav" names are parsed for
-            // format details; listing lowercases the extension.
-            if (Path.GetExtension(inEntry.FullName) == ".wav")
+            // The extension is compared in lower case, as listing does, so ".WAV" names are parsed
+            // for format details too.
+            if (Path.GetExtension(inEntry.FullName).ToLower() == ".wav")
             {
                 WaveFileCheck wav = new WaveFileCheck();
 

@@ -17,15 +17,14 @@ namespace OblaRio.Tests
             Directory.Delete(dir, true);
         }
 
-        // main.csv, a sound and a second flow, imported in this order (IDs 10, 11, 12: A, B, C).
+        // A project of main.csv, a sound and a second flow, in this order (IDs 10, 11, 12: A, B, C);
+        // the sound's upper-case extension is exported in lower case.
         // The export works in the temp folder of the settings, here the test's own folder.
         Form1 Project(string main)
         {
             var f = Dialogs.Open();
             f.Get<ParamManager>("gAppSettings").SetParam("SYSTEM.TEMPDIR", dir);
-            f.Call("RegisterImportFile", Projects.File(dir, "main.csv", main));
-            f.Call("RegisterImportFile", Projects.File(dir, "horn.wav", Projects.Wav(1, 16000, 500)));
-            f.Call("RegisterImportFile", Projects.File(dir, "sub.csv", "wait,100,,\r\n"));
+            f.Call("OpenProjectFile", Projects.Ssdx(dir, "p.ssdx", "main.csv", main, "HORN.WAV", Projects.Wav(1, 16000, 500), "sub.csv", "wait,100,,\r\n"));
             return f;
         }
 
@@ -48,7 +47,7 @@ namespace OblaRio.Tests
         public void WritesImageAndCvBlockAsUf2Blocks()
         {
             string uf2 = Path.Combine(dir, "out.uf2");
-            var f = Project("play,horn.wav,1,\r\ncall,sub.csv,,\r\n");
+            var f = Project("play,HORN.WAV,1,\r\ncall,sub.csv,,\r\n");
             f.Call("SetCVValueFromList", 29, 2);
 
             Assert.True(Export(f, uf2));
@@ -74,7 +73,7 @@ namespace OblaRio.Tests
                 p = end + 5 + size;
             }
             Assert.Equal(new[] { "B.wav", "C.csv", "fileinfo.txt", "main.csv" }, files.Keys.OrderBy(k => k, StringComparer.Ordinal));
-            Assert.Equal(f.Data("horn.wav").mMemory.ToArray(), files["B.wav"]);
+            Assert.Equal(f.Data("HORN.WAV").mMemory.ToArray(), files["B.wav"]);
             Assert.Equal("play,B.wav,1,\r\ncall,C.csv,,\r\n", Encoding.UTF8.GetString(files["main.csv"]));
             Assert.Equal("wait,100,,\r\n", Encoding.UTF8.GetString(files["C.csv"]));
             string info = Encoding.ASCII.GetString(files["fileinfo.txt"]);
@@ -96,6 +95,32 @@ namespace OblaRio.Tests
             // RenewalCSV says "Not found gone.wav".
             Dialogs.Answer(() => Assert.False(Export(f, uf2)), d => d.Close());
             Assert.False(File.Exists(uf2));
+        }
+
+        [Fact]
+        public void MainFlowIsFoundUnderItsExactNameOnly()
+        {
+            var f = Dialogs.Open();
+            f.Call("RegisterImportFile", Projects.File(dir, "Main.csv", "wait,100,,\r\n"));
+            Assert.False((bool)f.Call("CheckMainCsv"));
+        }
+
+        // ExportDSFS, the flat image: its flows stay usable, and a flow naming a missing file leaves no image.
+        [Fact]
+        public void FlatExportKeepsFlowsAndStopsOnAMissingFile()
+        {
+            string dsfs = Path.Combine(dir, "out.bin");
+            var f = Project("play,HORN.WAV,1,\r\n");
+            f.Call("SetSoundDataInfo");
+            f.Call("SetCVDataInfo", "CVDEFAULT.BIN");
+
+            f.Call("ExportDSFS", dsfs);
+            Assert.True(File.Exists(dsfs));
+            Assert.Equal(12, f.Data("sub.csv").mMemory.Length);
+
+            f.Call("RegisterImportFile", Projects.File(dir, "bad.csv", "play,gone.wav,,\r\n"));
+            Dialogs.Answer(() => f.Call("ExportDSFS", dsfs), d => d.Close());
+            Assert.False(File.Exists(dsfs));
         }
     }
 }

@@ -175,7 +175,8 @@ namespace OblaRio.Tests
         [Fact]
         public void CheckFlowMarksBadRowsAndLogsErrors()
         {
-            using (var f = WithFlow("f.csv", "label,a,,,\r\nplay,x.wav,,,\r\ngoto,b,,,\r\nfoo,1,,,\r\nset,aux9,1,,\r\nif,a,a,,\r\n"))
+            // The last two rows: an if whose first label is missing, and a play row with only its command.
+            using (var f = WithFlow("f.csv", "label,a,,,\r\nplay,x.wav,,,\r\ngoto,b,,,\r\nfoo,1,,,\r\nset,aux9,1,,\r\nif,a,a,,\r\nif,a,zz,,\r\nplay"))
             {
                 var v = f.Get<ListView>("listView_SoundFlow");
                 f.Press("ButtonConsoleClear_Click");
@@ -183,14 +184,16 @@ namespace OblaRio.Tests
                 Dialogs.Answer(() => f.Press("buttonDiagnosisFlowItem_Click"), d => { title = d.Text; d.DialogResult = DialogResult.OK; });
 
                 Assert.Equal("Error found", title);
-                Assert.Equal(new[] { false, true, true, true, true, false },
+                Assert.Equal(new[] { false, true, true, true, true, false, true, true },
                     v.Items.Cast<ListViewItem>().Select(i => i.BackColor == System.Drawing.Color.Red));
-                Assert.Equal("!!!Found 4 Errors.", f.Get<ToolStripLabel>("toolStripLabel_FlowErrorCount").Text);
+                Assert.Equal("!!!Found 6 Errors.", f.Get<ToolStripLabel>("toolStripLabel_FlowErrorCount").Text);
                 Assert.Equal(new[] {
                     "Error101 (f.csv:1): <x.wav> is not found in this flow.",
                     "Error102 (f.csv:2): Label <b> is not found in this flow.",
                     "Error103 (f.csv:3): Command <foo> is UNKNOWN.",
-                    "Line4, Error200 : [aux9] is not available." }, f.Get<ListBox>("listBoxConsole").Items.Cast<string>());
+                    "Line4, Error200 : [aux9] is not available.",
+                    "Error102 (f.csv:6): Label <zz> is not found in this flow.",
+                    "Error101 (f.csv:7): <> is not found in this flow." }, f.Get<ListBox>("listBoxConsole").Items.Cast<string>());
             }
         }
 

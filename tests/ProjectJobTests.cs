@@ -139,12 +139,12 @@ namespace OblaRio.Tests
             var cvs = new MemoryStream();
             f.Call("SaveCVData", cvs);
             cvs.GetBuffer()[28] = 6;
-            string path = Projects.Ssdx(dir, "a.ssdx", "horn.wav", Projects.Wav(2, 32000, 100), "main.csv", "play,horn.wav,,\r\n",
-                "SoundInfo.txt", "DATATITLE,Steam\r\n", "CVDEFAULT.BIN", cvs.ToArray(), "WAVVOLUME.TXT", "horn.wav,,50,32000,16,1,400,\r\n");
+            string path = Projects.Ssdx(dir, "a.ssdx", "HORN.WAV", Projects.Wav(2, 32000, 100), "main.csv", "play,HORN.WAV,,\r\n",
+                "SoundInfo.txt", "DATATITLE,Steam\r\n", "CVDEFAULT.BIN", cvs.ToArray(), "WAVVOLUME.TXT", "HORN.WAV,,50,32000,16,1,400,\r\n");
 
             f.Call("OpenProjectFile", path);
 
-            // A stereo sound, kept as it is in the project, says Stereo.
+            // A stereo sound, kept as it is in the project, says Stereo; an upper-case extension is read too.
             Assert.Equal(new[] { "32000Hz, 16bit, Stereo" }, f.Rows("listViewFileTree", 3));
             Assert.Equal(new[] { "50%" }, f.Rows("listViewFileTree", 4));
             Assert.Equal(new[] { "main.csv" }, f.Rows("listViewFlowTree"));
@@ -197,9 +197,10 @@ namespace OblaRio.Tests
             // The memory use counts a 22050 Hz sound as the decoder stores it (GetWavSize).
             Assert.Equal((int)(uint)f.Call("GetWavSize", 22050u, (uint)horn.mFileSize) + 12, f.Call("GetFileSizeAll"));
 
-            Dialogs.Answer(() => f.Call("RegisterImportFile", Projects.File(dir, "horn.wav", Projects.Wav(1, 8000, 10))), Dialogs.Yes);
-            Assert.Equal(new[] { "horn.wav", "sub.csv" }, f.Names().OrderBy(n => n));
-            Assert.Equal(8000u, f.Data("horn.wav").mWavSampleRate);
+            // An upper-case extension is a sound too, and a name that differs only in case replaces.
+            Dialogs.Answer(() => f.Call("RegisterImportFile", Projects.File(dir, "HORN.WAV", Projects.Wav(1, 8000, 10))), Dialogs.Yes);
+            Assert.Equal(new[] { "HORN.WAV", "sub.csv" }, f.Names().OrderBy(n => n, StringComparer.Ordinal));
+            Assert.Equal(8000u, f.Data("HORN.WAV").mWavSampleRate);
         }
 
         [Fact]
