@@ -120,13 +120,13 @@ namespace OblaRio
                 if (labels[c].LabelName == Name) { findedIndex = c; break; }
             }
 
-            // A label first seen as a branch target had Position -1, so its span may include -1
-            // until the next recalculation; the definition row is also added as a branch so the
-            // span covers it.
+            // A label first seen as a branch target had Position -1; the definition row is set
+            // before it is also added as a branch, so the recalculated span covers that row and
+            // the branches, and no longer -1.
             if (findedIndex >=0 ) 
             {
-                labels[findedIndex].AddIf(Position);
                 labels[findedIndex].Position = Position;
+                labels[findedIndex].AddIf(Position);
                 return;
             }
 

@@ -378,7 +378,8 @@ namespace OblaRio
                     label2.Text = "設定番号";
                     label3.Text = "設定時間[ms]";
                     label4.Text = "-";
-                    comboBox_Param1.Items.AddRange(GetWavFile().Split(del, System.StringSplitOptions.None));
+                    comboBox_Param1.Items.Add("1");
+                    comboBox_Param1.Items.Add("2");
                     break;
                 case "stmp":
                     label_Help.Text = "蒸気サウンドの再生設定を一時停止・解除します。0で停止解除、1で再生を一時停止となります。";

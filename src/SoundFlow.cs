@@ -164,8 +164,8 @@ namespace OblaRio
         private int flow_current_row;
         private int flow_maxlen;
         /// <summary>
-        /// Start time of the current wait, taken from dtNow.Millisecond (0-999) and compared
-        /// against threshold_waiting in Next.
+        /// Start time of the current wait, taken from Environment.TickCount (milliseconds) and
+        /// compared against threshold_waiting in Next.
         /// </summary>
         private int time_waiting;
         private bool flag_waiting;
@@ -295,9 +295,9 @@ namespace OblaRio
                 switch (type_waiting)
                 {
                     case WAITTYPE_TIME:
-                        // Elapsed time is the difference of two Millisecond fields, so both values
-                        // lie in 0-999.
-                        if (dtNow.Millisecond - time_waiting > threshold_waiting)
+                        // Elapsed time is the difference of two Environment.TickCount readings, so
+                        // waits of over a second are measured too.
+                        if (Environment.TickCount - time_waiting > threshold_waiting)
                         {
                             type_waiting = WAITTYPE_NONE;
                             flag_waiting = false;
@@ -333,7 +333,7 @@ namespace OblaRio
                         }
                         break;
                     case WAITTYPE_ACC0M:      // 加速度＝０まで待つ（速度ダウンした時、抵抗エネルギーの慣性移動しばらく滑るため）
-                        if (ExGetAcc() > 0)
+                        if (ExGetAcc() >= 0)
                         {
                             ExStopWav(Channel);
                             type_waiting = WAITTYPE_NONE;
@@ -368,13 +368,13 @@ namespace OblaRio
                 case FLFUNC_ID_WAIT:
                     // Wait for mParam[0] milliseconds from now. The row pointer still advances, so
                     // the wait blocks the row that follows.
-                    time_waiting = dtNow.Millisecond;
+                    time_waiting = Environment.TickCount;
                     flag_waiting = true;
                     type_waiting = WAITTYPE_TIME;
                     threshold_waiting = flow[gCurrentNum].mParam[0];
                     break;
                 case FLFUNC_ID_WRND:
-                    time_waiting = dtNow.Millisecond;
+                    time_waiting = Environment.TickCount;
                     flag_waiting = true;
                     type_waiting = WAITTYPE_TIME;
                     // With mParam[1] = 0 the wait is 0 to mParam[0]-1 ms. Otherwise it is
@@ -393,7 +393,7 @@ namespace OblaRio
                     // mParam[0] is the loop count and mParam[1] is passed on as the immediate
                     // flag. 1023 fills the frequency argument.
                     ExPlayWav(Channel, flow[gCurrentNum].mParamText, flow[gCurrentNum].mParam[0], flow[gCurrentNum].mParam[1], 1023);
-                    time_waiting = dtNow.Millisecond;
+                    time_waiting = Environment.TickCount;
                     flag_waiting = true;
                     type_waiting = WAITTYPE_TIME;
                     // The wait is the file length minus 200 ms, so the next row starts just before
@@ -621,7 +621,7 @@ namespace OblaRio
             }
             else if (inNum.IndexOf(VAR_SHARE) == 0) {
                 ushort num = ushort.Parse(inNum.Substring(5));
-                if (1 <= num && num < 8) {
+                if (1 <= num && num <= 8) {
                     retNum = (ushort)(VAR_ID_SHARE1 + (num - 1));
                 }
                 else
@@ -632,7 +632,7 @@ namespace OblaRio
             else if (inNum.IndexOf(VAR_LOCAL) == 0)
             {
                 ushort num = ushort.Parse(inNum.Substring(5));
-                if (1 <= num && num < 8)
+                if (1 <= num && num <= 8)
                 {
                     retNum = (ushort)(VAR_ID_LOCAL1 + (num - 1));
                 }
@@ -752,7 +752,7 @@ namespace OblaRio
 
         /// <summary>
         /// Evaluates "target = a op b op c" strictly left to right, with no precedence. "local1 = 2
-        /// + 3 * 4" stores 20, not 14. At most four tokens after "=" are read, and text whose
+        /// + 3 * 4" stores 20, not 14. At most five tokens after "=" are read, and text whose
         /// second token is not "=" does nothing.
         /// </summary>
         void func_let(string inLetText)
@@ -764,13 +764,13 @@ namespace OblaRio
             int count_ptr = 0;
             ushort opemode = 0;
 
-            words = new string[6];
+            words = new string[7];
             number = new int[6];
             tokenizer(inLetText, words);
             if (words[1] != "=") return;
             // Each new operand folds into number[0] right away, so the stack never holds more than
             // two values.
-            for (int i = 2; i < 6; i++)
+            for (int i = 2; i < 7; i++)
             {
                 if (words[i] == "") break;
                 else if (words[i] == "+") opemode = 1;
@@ -869,7 +869,7 @@ namespace OblaRio
             else if (inNum.IndexOf(VAR_SHARE) == 0)
             {
                 ushort num = ushort.Parse(inNum.Substring(5));
-                if (1 <= num && num < 8)
+                if (1 <= num && num <= 8)
                 {
                     outNum = ExGetShareMemory(num - 1).ToString();
                 }
@@ -881,7 +881,7 @@ namespace OblaRio
             else if (inNum.IndexOf(VAR_LOCAL) == 0)
             {
                 ushort num = ushort.Parse(inNum.Substring(5));
-                if (1 <= num && num < 8)
+                if (1 <= num && num <= 8)
                 {
                     outNum = gLocalMem[num - 1].ToString();
                 }
@@ -1043,7 +1043,7 @@ namespace OblaRio
             else if (inValName.IndexOf(VAR_SHARE) == 0)
             {
                 ushort num = ushort.Parse(inValName.Substring(5));
-                if (num >= 1 && num < SIZE_GLOBALMEM)
+                if (num >= 1 && num <= SIZE_GLOBALMEM)
                 {
                     ExSetShareMemory(num - 1, inNum);
                 }
@@ -1051,7 +1051,7 @@ namespace OblaRio
             else if (inValName.IndexOf(VAR_LOCAL) == 0)
             {
                 ushort num = ushort.Parse(inValName.Substring(5));
-                if (num >= 1 && num < SIZE_LOCALMEM)
+                if (num >= 1 && num <= SIZE_LOCALMEM)
                 {
                     gLocalMem[num - 1] = inNum;
                 }
@@ -1059,7 +1059,7 @@ namespace OblaRio
             else if (inValName.IndexOf(VAR_TIMER) == 0)
             {
                 ushort num = ushort.Parse(inValName.Substring(3));
-                if (num >= 1 && num < SIZE_TIMER)
+                if (num >= 1 && num <= SIZE_TIMER)
                 {
                     gLocalTimer[num - 1] = (ushort)inNum;
                 }
@@ -1067,20 +1067,20 @@ namespace OblaRio
         }
 
         /// <summary>
-        /// With a single condition, mParam[0] is the row to jump to when true and mParam[1] the row
-        /// when false. 9999 means no jump, so execution falls through to the next row. With
-        /// &amp;&amp; or ||, the second condition is evaluated only when the first does not already
-        /// decide the result.
+        /// mParam[0] is the row to jump to when the condition is true and mParam[1] the row when
+        /// false. 9999 means no jump, so execution falls through to the next row. With &amp;&amp;
+        /// or ||, the second condition is evaluated only when the first does not already decide the
+        /// result.
         /// </summary>
         void func_if(int inNum)
         {
             string stringExp1, stringExp2;
             string stringExp = flow[inNum].mParamText;
+            bool ret;
             if (stringExp.IndexOf("&&") >= 0)
             {
                 stringExp1 = stringExp.Substring(0, stringExp.IndexOf("&&"));
                 stringExp2 = stringExp.Substring(stringExp.IndexOf("&&") + 2);
-                bool ret;
                 if (eval(stringExp1) == true)
                 {
                     ret = eval(stringExp2);
@@ -1094,7 +1094,6 @@ namespace OblaRio
             {
                 stringExp1 = stringExp.Substring(0, stringExp.IndexOf("||"));
                 stringExp2 = stringExp.Substring(stringExp.IndexOf("||") + 2);
-                bool ret;
                 if (eval(stringExp1) == false)
                 {
                     ret = eval(stringExp2);
@@ -1106,19 +1105,20 @@ namespace OblaRio
             }
             else
             {
-                if (eval(stringExp) == true)
+                ret = eval(stringExp);
+            }
+            if (ret == true)
+            {
+                if (flow[inNum].mParam[0] != 9999)
                 {
-                    if (flow[inNum].mParam[0] != 9999)
-                    {
-                        func_goto((ushort)flow[inNum].mParam[0]);
-                    }
+                    func_goto((ushort)flow[inNum].mParam[0]);
                 }
-                else
+            }
+            else
+            {
+                if (flow[inNum].mParam[1] != 9999)
                 {
-                    if (flow[inNum].mParam[1] != 9999)
-                    {
-                        func_goto((ushort)flow[inNum].mParam[1]);
-                    }
+                    func_goto((ushort)flow[inNum].mParam[1]);
                 }
             }
         }

@@ -32,11 +32,16 @@ namespace OblaRio.Tests
             fa.AddLabel("INNER", 3);
             fa.AddIfs("INNER", 4);
             fa.AddIfs("", 5);
+            // A branch to a label that is defined further down: its span runs from the branch.
+            fa.AddIfs("END", 8);
+            fa.AddLabel("END", 9);
 
             Assert.Equal(2, fa.GetLabelTop("LOOP"));
             Assert.Equal(6, fa.GetLabelBottom("LOOP"));
             Assert.Equal(1, fa.GetLabelDepth("INNER"));
             Assert.Equal(-1, fa.GetLabelDepth("NONE"));
+            Assert.Equal(8, fa.GetLabelTop("END"));
+            Assert.Equal(9, fa.GetLabelBottom("END"));
             Assert.Equal(new[] { 0, 1 }, fa.GetLineDepth(3));
             Assert.Equal(new[] { 0 }, fa.GetLineDepth(5));
             Assert.Equal(new[] { -1 }, fa.GetLineDepth(7));
