@@ -22,10 +22,9 @@ namespace OblaRio
 				// With freqrate 320/441, output sample 10 reads from source position 13 (10 *
 				// 1.378 = 13.78, truncated).
 				inSourcePos = (int)Math.Truncate(cnt * (1 / freqrate));
-				// The weight is cnt * freqrate mod 1, not the fractional part of the source
-				// position above. For freqrate 1.0 it is always 0, so samples are copied
-				// unchanged.
-				x = (double)(cnt * freqrate % 1.0);
+				// The weight is the fractional part of the source position above (0.78 in that
+				// example). For freqrate 1.0 it is always 0, so samples are copied unchanged.
+				x = (double)(cnt * (1 / freqrate) - inSourcePos);
 				// Both neighbours must lie inside inBuf. At the last input sample the code falls
 				// back to that sample alone.
 				if (inSourcePos >= 0 && (inSourcePos + 1) < inBuf.Length)
@@ -56,7 +55,7 @@ namespace OblaRio
 			{
 				sample = (double)0.0f;
 				inSourcePos = (int)Math.Truncate(cnt * (1 / freqrate));
-				x = (double)(cnt * freqrate % 1.0);
+				x = (double)(cnt * (1 / freqrate) - inSourcePos);
 
 				if (inSourcePos >= 0 && (inSourcePos + 1) < inBuf.Length)
 				{
@@ -85,7 +84,7 @@ namespace OblaRio
 			{
 				smp = (double)0.0f;
 				inSourcePos = (int)Math.Truncate(cnt * (1 / freqrate));
-				x = (double)(cnt * freqrate % 1.0);
+				x = (double)(cnt * (1 / freqrate) - inSourcePos);
 				for (int index = -16; index <= 16; index++)
 				{
 					if (((inSourcePos + index) >= 0) && ((inSourcePos + index) < inBuf.Length))
@@ -93,9 +92,8 @@ namespace OblaRio
 						smp += inBuf[inSourcePos + index] * sinc(((double)index - x) * freqrate);
 					}
 				}
-				// There is no clamp here. A sum outside short range wraps in the unchecked cast
-				// instead of saturating.
-				outBuf[cnt] = (short)(freqrate * smp);
+				// A sum outside short range saturates to -32768..32767.
+				outBuf[cnt] = (short)Math.Max(-0x8000, Math.Min(0x7fff, freqrate * smp));
 			}
 		}
 		/// <summary>
@@ -123,8 +121,8 @@ namespace OblaRio
 			}
 		}
 		/// <summary>
-		/// Unsigned 8-bit PCM is centred near 128. Here 127 is taken as the midpoint, so volume 0
-		/// gives 127 everywhere. Results are clamped to 0..255 and truncated.
+		/// Unsigned 8-bit PCM is centred on 128, so volume 0 gives 128 everywhere. Results are
+		/// clamped to 0..255 and truncated.
 		/// </summary>
 		public static void VolumeChange_8bit(byte[] inBuf, byte[] outBuf, double inVolume, int inDestSize)
 		{
@@ -132,7 +130,7 @@ namespace OblaRio
 
 			for (int cnt = 0; cnt < inDestSize; cnt++)
 			{
-				buf = ((double)inBuf[cnt] - (double)127.0) * inVolume + (double)127.0;
+				buf = ((double)inBuf[cnt] - (double)128.0) * inVolume + (double)128.0;
 				if (buf > (double)255)
 				{
 					buf = (double)255;
@@ -159,8 +157,8 @@ namespace OblaRio
 
 		/// <summary>
 		/// Copies a WAVE file into outStream, keeping only the RIFF header, fmt and data chunks and
-		/// dropping LIST chunks. Other chunk IDs are neither copied nor skipped, so the reader
-		/// loses sync if one appears. Disposing the BinaryReader also closes inStream.
+		/// dropping LIST and any other chunks (such as fact), whose bodies are skipped. Disposing
+		/// the BinaryReader also closes inStream.
 		/// </summary>
 		public static void RemoveWaveFileChunk(FileStream inStream, MemoryStream outStream)
 		{
@@ -194,8 +192,8 @@ namespace OblaRio
 					return;
 				}
 				outStream.Write(BitConverter.GetBytes(IDTag), 0, 4);
-				// The original RIFF size is written unchanged, so it still counts the dropped LIST
-				// bytes.
+				// The original RIFF size is written first. It is set to the bytes kept once the
+				// data chunk is copied.
 				outStream.Write(BitConverter.GetBytes(size), 0, 4);
 				outStream.Write(BitConverter.GetBytes(ChildTag), 0, 4);
 
@@ -216,6 +214,7 @@ namespace OblaRio
 					switch (ChildTag)
 					{
 						case 0x5453494C/*(uint)'T' << 24 | (uint)'S' << 16 | (uint)'I' << 8 | (uint)'L'*/:
+						default:
 							for (long cnt = 0; cnt < size; cnt++) buf = sndFile.ReadByte();
 							break;
 						case 0x20746d66/*(uint)' ' << 24 | (uint)'t' << 16 | (uint)'m' << 8 | (uint)'f'*/:
@@ -245,14 +244,18 @@ namespace OblaRio
 					if (dataChunk == true)
 						break;
 				}
+				outStream.Seek(4, SeekOrigin.Begin);
+				outStream.Write(BitConverter.GetBytes((uint)(outStream.Length - 8)), 0, 4);
+				outStream.Seek(0, SeekOrigin.End);
 			}
 		}
 
 
 		/// <summary>
 		/// Rewrites a WAVE file as mono. inType selects the channel: 1 keeps the second sample of
-		/// each frame, 2 averages both, and any other value keeps the first. Returns false only on
-		/// a bad RIFF/WAVE ID.
+		/// each frame, 2 averages both, and any other value keeps the first. Returns false on a
+		/// bad RIFF/WAVE ID, and on data with more than two channels or stereo samples other than
+		/// 8 or 16 bits, which it cannot convert.
 		/// </summary>
 		public static bool RemoveWaveFileStereo(FileStream inStream, MemoryStream outStream, int inType)
 		{
@@ -324,6 +327,7 @@ namespace OblaRio
 					switch (ChildTag)
 					{
 						case 0x5453494C/*(uint)'T' << 24 | (uint)'S' << 16 | (uint)'I' << 8 | (uint)'L'*/:
+						default:
 							for (long cnt = 0; cnt < size; cnt++) buf = sndFile.ReadByte();
 							break;
 						case 0x20746d66/*(uint)' ' << 24 | (uint)'t' << 16 | (uint)'m' << 8 | (uint)'f'*/:
@@ -395,8 +399,8 @@ namespace OblaRio
 							break;
 						case 0x61746164/*(uint)'a' << 24 | (uint)'t' << 16 | (uint)'a' << 8 | (uint)'d'*/:
 							outStream.Write(BitConverter.GetBytes(ChildTag), 0, 4);
-							// Data with more than two channels gets the tag but no size or
-							// samples, and the input is not advanced past it.
+							// Data with more than two channels cannot be converted, and the call
+							// fails.
 							if (channels == 1)
 							{
 								outStream.Write(BitConverter.GetBytes(size), 0, 4);
@@ -464,7 +468,13 @@ namespace OblaRio
 											outStream.Write(BitConverter.GetBytes(wbuf), 0, 2);
 										}
 										break;
+									default:
+										return (false);
 								}
+							}
+							else
+							{
+								return (false);
 							}
 							dataChunk = true;
 							break;
@@ -531,6 +541,7 @@ namespace OblaRio
 					switch (ChildTag)
 					{
 						case 0x5453494C/*(uint)'T' << 24 | (uint)'S' << 16 | (uint)'I' << 8 | (uint)'L'*/:
+						default:
 							for (long cnt = 0; cnt < size; cnt++) buf = sndFile.ReadByte();
 							break;
 						case 0x20746d66/*(uint)' ' << 24 | (uint)'t' << 16 | (uint)'m' << 8 | (uint)'f'*/:
@@ -612,18 +623,19 @@ namespace OblaRio
 				case 22050:
 				case 44100:
 					// For example, 441000 data bytes at 44100 Hz become 441000 * 320 / 441 =
-					// 320000 bytes.
-					curDataSize = (int)(orgDataSize * 320 / 441);
+					// 320000 bytes. Each new size is rounded down to an even count, so that it
+					// holds whole 16-bit samples.
+					curDataSize = (int)(orgDataSize * 320 / 441) & ~1;
 					// The float cast rounds the ratio to single precision before the division by
 					// 441.0.
 					freqRate = (float)320.000 / 441.000;
 					break;
 				case 48000: //2.0/3
-					curDataSize = (int)(orgDataSize * 32 / 48);
+					curDataSize = (int)(orgDataSize * 32 / 48) & ~1;
 					freqRate = (float)32.000 / 48.000;
 					break;
 				case 96000: //1.0/3
-					curDataSize = (int)(orgDataSize * 32 / 96);
+					curDataSize = (int)(orgDataSize * 32 / 96) & ~1;
 					freqRate = (float)32.000 / 96.000;
 					break;
 			}
@@ -675,6 +687,7 @@ namespace OblaRio
 						switch (ChildTag)
 						{
 							case 0x5453494C/*(uint)'T' << 24 | (uint)'S' << 16 | (uint)'I' << 8 | (uint)'L'*/:
+							default:
 								for (long cnt = 0; cnt < size; cnt++) buf = sndFile.ReadByte();
 								break;
 							case 0x20746d66/*(uint)' ' << 24 | (uint)'t' << 16 | (uint)'m' << 8 | (uint)'f'*/:
@@ -856,6 +869,7 @@ namespace OblaRio
 					switch (ChildTag)
 					{
 						case 0x5453494C/*(uint)'T' << 24 | (uint)'S' << 16 | (uint)'I' << 8 | (uint)'L'*/:
+						default:
 							for (long cnt = 0; cnt < size; cnt++) buf = sndFile.ReadByte();
 							break;
 						case 0x20746d66/*(uint)' ' << 24 | (uint)'t' << 16 | (uint)'m' << 8 | (uint)'f'*/:
@@ -884,6 +898,13 @@ namespace OblaRio
 							}
 							break;
 						case 0x61746164/*(uint)'a' << 24 | (uint)'t' << 16 | (uint)'a' << 8 | (uint)'d'*/:
+							// checkFileSize gave one channel's share of the data. Every channel is
+							// scaled, so the chunk's own size is used, and the RIFF size written
+							// above is set to match.
+							orgDataSize = curDataSize = (int)size;
+							outStream.Seek(4, SeekOrigin.Begin);
+							outStream.Write(BitConverter.GetBytes(curDataSize + 12 + curHeadSize + 8 + curFmtSize), 0, 4);
+							outStream.Seek(0, SeekOrigin.End);
 							outStream.Write(BitConverter.GetBytes(ChildTag), 0, 4);
 							switch (bit)
 							{
@@ -891,8 +912,6 @@ namespace OblaRio
 									outStream.Write(BitConverter.GetBytes(curDataSize), 0, 4); //データサイズ
 									byte[] orgBuf8 = new byte[orgDataSize];
 									byte[] newBuf8 = new byte[curDataSize];
-									// Only curDataSize bytes are read. For multi-channel input
-									// that is a fraction of the chunk.
 									fin.Read(orgBuf8, 0, curDataSize);
 									VolumeChange_8bit(orgBuf8, newBuf8, inVolume, curDataSize);
 									outStream.Write(newBuf8, 0, curDataSize);

@@ -38,11 +38,11 @@ namespace OblaRio
         {
             Header = new WavHeader();
         }
-        public void LoadFromFile(string inFileName, string inVariableName)
+        public bool LoadFromFile(string inFileName, string inVariableName)
         {
             using (var fs = new System.IO.FileStream(inFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
             {
-                LoadFromStream(fs);
+                return LoadFromStream(fs);
             }
         }
 
@@ -86,12 +86,18 @@ namespace OblaRio
                 }
 
                 Header.dataID = br.ReadBytes(4);
-                // Compressed formats carry a 12-byte fact chunk before data. It is skipped to
-                // reach the data ID.
-                if (Header.dataID[0] == (byte)'f' && Header.dataID[1] == (byte)'a' && Header.dataID[2] == (byte)'c' && Header.dataID[3] == (byte)'t')
+                // Chunks before data, such as the fact chunk of compressed formats or a LIST
+                // chunk, are skipped by their size to reach the data ID. A stream that ends
+                // first has no data chunk.
+                while (Header.dataID.Length < 4 || Header.dataID[0] != (byte)'d' || Header.dataID[1] != (byte)'a' || Header.dataID[2] != (byte)'t' || Header.dataID[3] != (byte)'a')
                 {
+                    if (Header.dataID.Length < 4)
+                    {
+                        System.Console.WriteLine("data chunk ID error. Not Found data.");
+                        return (false);
+                    }
                     uint size = br.ReadUInt32();
-                    uint data = br.ReadUInt32();
+                    br.BaseStream.Seek(size, System.IO.SeekOrigin.Current);
                     Header.dataID = br.ReadBytes(4);
                 }
                 Header.dataSize = br.ReadUInt32();

@@ -42,15 +42,16 @@ namespace OblaRio.Tests
             Assert.Equal(new[] { -1 }, fa.GetLineDepth(7));
         }
 
-        // A canonical 16-bit PCM WAVE file.
-        static byte[] Wav(ushort channels, uint rate, short[] samples)
+        // A canonical 16-bit PCM WAVE file; with a list, a 4-byte LIST chunk between fmt and data.
+        static byte[] Wav(ushort channels, uint rate, short[] samples, bool list = false)
         {
             var ms = new MemoryStream();
             var w = new BinaryWriter(ms);
             int dataSize = samples.Length * 2;
-            w.Write(0x46464952u); w.Write(36 + dataSize); w.Write(0x45564157u);
+            w.Write(0x46464952u); w.Write(36 + dataSize + (list ? 12 : 0)); w.Write(0x45564157u);
             w.Write(0x20746d66u); w.Write(16); w.Write((ushort)1); w.Write(channels);
             w.Write(rate); w.Write(rate * channels * 2); w.Write((ushort)(channels * 2)); w.Write((ushort)16);
+            if (list) { w.Write(0x5453494Cu); w.Write(4); w.Write(0x4F464E49u); }
             w.Write(0x61746164u); w.Write(dataSize);
             foreach (short s in samples) w.Write(s);
             return ms.ToArray();
@@ -86,6 +87,50 @@ namespace OblaRio.Tests
             Assert.Equal(2u, check.BlockSize);
             Assert.Equal(125u, check.Length);
             Assert.Equal("LinearPCM", check.PCMType);
+
+            // A LIST chunk between fmt and data is passed over to the data chunk.
+            var listed = new WaveFileCheck();
+            Assert.True(listed.LoadFromStream(new MemoryStream(Wav(2, 8000, frames, true))));
+            Assert.Equal(4000u, listed.DataSize);
+            Assert.Equal(125u, listed.Length);
+        }
+
+        [Fact]
+        public void ResampleTo32000AndChangeVolume()
+        {
+            // A 44.1 kHz ramp of 441 samples becomes 320; sample j lies at source position j * 441 / 320.
+            short[] ramp = new short[441];
+            for (int i = 0; i < ramp.Length; i++) ramp[i] = (short)(i * 10);
+            var resampled = new MemoryStream();
+            wavconv.ResampleWaveFile(new MemoryStream(Wav(1, 44100, ramp)), resampled);
+            byte[] r = resampled.ToArray();
+            Assert.Equal(new[] { 32000, 640 }, new[] { BitConverter.ToInt32(r, 24), BitConverter.ToInt32(r, 40) });
+            for (int j = 0; j < 320; j++)
+                Assert.InRange(BitConverter.ToInt16(r, 44 + 2 * j), 10 * j * 441 / 320.0 - 2, 10 * j * 441 / 320.0 + 2);
+
+            byte[] ramp8 = new byte[128], out8 = new byte[92];
+            for (int i = 0; i < ramp8.Length; i++) ramp8[i] = (byte)(i * 2);
+            wavconv.Resampler_interp8(ramp8, out8, 320 / 441.0, out8.Length);
+            for (int j = 0; j < out8.Length; j++)
+                Assert.InRange(out8[j], 2 * j * 441 / 320.0 - 1, 2 * j * 441 / 320.0 + 1);
+
+            // A sine of period 100 samples keeps its shape (within 2 %) away from the ends.
+            Func<double, double> wave = p => 10000 * Math.Sin(2 * Math.PI * p / 100);
+            short[] sine = new short[441], outSinc = new short[320];
+            for (int i = 0; i < sine.Length; i++) sine[i] = (short)wave(i);
+            wavconv.Resampler_sinc(sine, outSinc, 320 / 441.0, outSinc.Length);
+            for (int j = 20; j < 300; j++)
+                Assert.InRange(outSinc[j], wave(j * 441 / 320.0) - 200, wave(j * 441 / 320.0) + 200);
+
+            // Halving the volume of 1000 stereo frames (100, -100) scales all 2000 samples.
+            short[] frames = new short[2000];
+            for (int i = 0; i < frames.Length; i++) frames[i] = (short)(i % 2 == 0 ? 100 : -100);
+            var quiet = new MemoryStream();
+            wavconv.ChangeVolumeWaveFile(new MemoryStream(Wav(2, 32000, frames)), quiet, 0.5f);
+            byte[] q = quiet.ToArray();
+            Assert.Equal(44 + 4000, q.Length);
+            Assert.Equal(new[] { q.Length - 8, 4000 }, new[] { BitConverter.ToInt32(q, 4), BitConverter.ToInt32(q, 40) });
+            Assert.Equal(new short[] { 50, -50 }, new[] { BitConverter.ToInt16(q, 44 + 3996), BitConverter.ToInt16(q, 44 + 3998) });
         }
 
         [Fact]

@@ -200,6 +200,16 @@ namespace OblaRio.Tests
             Dialogs.Answer(() => f.Call("RegisterImportFile", Projects.File(dir, "horn.wav", Projects.Wav(1, 8000, 10))), Dialogs.Yes);
             Assert.Equal(new[] { "horn.wav", "sub.csv" }, f.Names().OrderBy(n => n));
             Assert.Equal(8000u, f.Data("horn.wav").mWavSampleRate);
+
+            // A 44.1 kHz stereo file with a 4-byte fact chunk between fmt and data.
+            byte[] plain = Projects.Wav(2, 44100, 441);
+            byte[] fact = plain.Take(4).Concat(BitConverter.GetBytes(plain.Length + 4)).Concat(plain.Skip(8).Take(28))
+                .Concat(Encoding.ASCII.GetBytes("fact")).Concat(BitConverter.GetBytes(4)).Concat(BitConverter.GetBytes(441))
+                .Concat(plain.Skip(36)).ToArray();
+            f.Call("RegisterImportFile", Projects.File(dir, "steam.wav", fact));
+            DataFileClass steam = f.Data("steam.wav");
+            Assert.Equal(44 + 882, steam.mFileSize);
+            Assert.Equal(new uint[] { 44100, 0, 10 }, new[] { steam.mWavSampleRate, steam.mWavChannel, steam.mWavLength });
         }
 
         [Fact]
