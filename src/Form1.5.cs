@@ -136,12 +136,13 @@ namespace OblaRio
             // Index 0, 1 and 2 pick the decoder picture below; any other index loads firmwares but
             // leaves the previous picture showing.
             LoadFirmwares(cBox_SelectedDecoder.SelectedIndex);
+            Image oldImage = pictureBoxDecoder.Image;
 
             switch(cBox_SelectedDecoder.SelectedIndex)
             {
                 case 0:
-                    // Image.FromFile keeps the file locked and the previous Image is not disposed
-                    // when it is replaced.
+                    // Image.FromFile keeps the file locked until the Image is disposed, which the
+                    // previous one is below once it is replaced.
                     pictureBoxDecoder.Image = Image.FromFile(Application.StartupPath + "/bin/DECIMG_SSDM21.jpg");
                     break;
                 case 1:
@@ -152,6 +153,7 @@ namespace OblaRio
                     break;
 
             }
+            if (oldImage != null && oldImage != pictureBoxDecoder.Image) oldImage.Dispose();
         }
 
         //------------------------------------------------------------------------
@@ -168,8 +170,12 @@ namespace OblaRio
 
             if (drvname != "")
             {
-                // Assumes a firmware is selected in the list; with no selection, SelectedItem is
-                // null and this line throws.
+                // With no firmware selected in the list there is nothing to copy.
+                if (listBox_Firmwares.SelectedItem == null)
+                {
+                    MessageBox.Show("Select a firmware.");
+                    return;
+                }
                 String fwname = listBox_Firmwares.SelectedItem.ToString();
                 DialogResult msgResult = DialogResult.Yes;
 
@@ -202,19 +208,24 @@ namespace OblaRio
 
                     // The callback sets the progress bar value directly, so the count it passes
                     // must stay within the bar's range.
-                    src.CopyTo(dest, (count) =>
+                    try
                     {
-                        progress.progressBarMain.Value = count;
-                    });
-                    progress.progressBarMain.Value = 100;
-
-                    progress.Dispose();
+                        src.CopyTo(dest, (count) =>
+                        {
+                            progress.progressBarMain.Value = count;
+                        });
+                        progress.progressBarMain.Value = 100;
+                    }
+                    finally
+                    {
+                        // Also when the copy fails: the progress form goes and the search resumes.
+                        progress.Dispose();
+                        timerDriveSearch.Start();
+                    }
 
                     // After the copy the decoder state is set back to None, because the board
                     // leaves drive mode once the firmware is written.
                     Comm.ChangeState(SmileComm.DecoderState.None);
-
-                    timerDriveSearch.Start();
                 }
             }
             else
@@ -423,16 +434,15 @@ namespace OblaRio
         {
             UpdateCVItem(3, (int)numericUpDownAccTime.Value );
 
-            // One step is 0.6 seconds; for example, 10 shows as "6 sec". A value of 0 prints as "
-            // sec", because the "#" format drops the zero.
-            label_cv_acc_sec.Text = ( ( (double)numericUpDownAccTime.Value ) * 0.6 ).ToString("#.## sec");
+            // One step is 0.6 seconds; for example, 10 shows as "6 sec" and 0 as "0 sec".
+            label_cv_acc_sec.Text = ( ( (double)numericUpDownAccTime.Value ) * 0.6 ).ToString("0.## sec");
         }
 
         //------------------------------------------------------------------------
         private void numericUpDownDecTime_ValueChanged(object sender, EventArgs e)
         {
             UpdateCVItem(4, (int)numericUpDownDecTime.Value );
-            label_cv_dec_sec.Text = ( ( (double)numericUpDownDecTime.Value ) * 0.6 ).ToString("#.## sec");
+            label_cv_dec_sec.Text = ( ( (double)numericUpDownDecTime.Value ) * 0.6 ).ToString("0.## sec");
         }
 
         //------------------------------------------------------------------------
@@ -536,9 +546,9 @@ namespace OblaRio
         {
             int addr = (int)numericUpDown_LocAddr.Value;
 
-            // Addresses above 128 force long-address mode. Changing the checkbox also fires its
+            // Addresses above 127 force long-address mode. Changing the checkbox also fires its
             // handler, which rewrites CV 29.
-            if (addr > 128)
+            if (addr > 127)
             {
                 if (checkBox_CV29_LongAddr.Checked == false)
                 {
@@ -650,7 +660,7 @@ namespace OblaRio
             {
                 recentFilesToolStripMenuItem.Visible = true;
                 //DropDownItemが何通りかありえるので最初に全部削除。
-                for (int i = 0; i < this.recentFilesToolStripMenuItem.DropDownItems.Count; i++)
+                for (int i = this.recentFilesToolStripMenuItem.DropDownItems.Count - 1; i >= 0; i--)
                 {
                     this.recentFilesToolStripMenuItem.DropDownItems[i].Dispose();
                 }
@@ -748,8 +758,7 @@ namespace OblaRio
 
             //draw text
             string mStr;
-            // A new Font is created on every subitem draw and is never disposed; only the brush is
-            // disposed at the end.
+            // A new Font and brush are created on every subitem draw and disposed at the end.
             System.Drawing.Brush mBrush = new SolidBrush(Color.Black);
             Font mFont = new Font("Arial", 8, FontStyle.Regular);
 
@@ -783,6 +792,7 @@ namespace OblaRio
                 }
             }
             mBrush.Dispose();
+            mFont.Dispose();
         }
 
         //------------------------------------------------------------------------
@@ -882,7 +892,7 @@ namespace OblaRio
                             // case.
                             if (ext == ".wav" || ext == ".csv")
                             {
-                                formImportSSDX.checkedListBox_ssdx.Items.Add(entry.Name);
+                                formImportSSDX.checkedListBox_ssdx.Items.Add(entry.FullName);
                             }
                         }
                         zipArchive.Dispose();
@@ -901,9 +911,7 @@ namespace OblaRio
                         {
                             foreach (String fileName in formImportSSDX.ImportingFiles)
                             {
-                                // GetEntry matches the full entry path, while the list shows
-                                // entry.Name only, so entries inside folders come back null and
-                                // are skipped.
+                                // GetEntry matches the full entry path, which the list shows.
                                 ZipArchiveEntry entry = zipArchive.GetEntry(fileName);
 
                                 if (entry == null)
@@ -1045,9 +1053,13 @@ namespace OblaRio
                 {
                     SaveSoundFlowTemp(true);
                     string str = dlg.textBox1.Text;
-                    // An empty name is ignored. A new name is not checked against existing files,
-                    // unlike in the duplicate handler.
-                    if (str != "")
+                    // An empty name is ignored, and a name another file already has is refused, as
+                    // in the duplicate handler.
+                    if (str != "" && GetFileListIndex(str) >= 0 && GetFileListIndex(str) != fileListIndex)
+                    {
+                        MessageBox.Show("Already registered! Can't rename.");
+                    }
+                    else if (str != "")
                     {
                         mDataList[fileListIndex].mFileName = str;
                         listViewFlowTree.Items[index].Text = str;

@@ -88,10 +88,15 @@ namespace OblaRio
                     List<string> msglist = new List<string>();
                     tick = Environment.TickCount;
                     int idx = 0;
-                    // The loop stops as soon as the input buffer is momentarily empty, so a reply
-                    // that arrives in bursts may be cut short before "FIN".
-                    while (serialPort1.BytesToRead > 0)
+                    // A reply may arrive in bursts, so a momentarily empty input buffer is waited
+                    // on until "FIN" arrives or the 2000 ms below run out.
+                    while (!iTimeout)
                     {
+                        if (serialPort1.BytesToRead == 0)
+                        {
+                            iTimeout = Environment.TickCount - tick > 2000;
+                            continue;
+                        }
                         // ReadLine blocks until a newline arrives, so the 2000 ms check below is
                         // only reached between complete lines and cannot interrupt a stalled line.
                         string aText = serialPort1.ReadLine();
@@ -240,7 +245,7 @@ namespace OblaRio
                 }
                 UpdateCVEditors();
             }
-            dlg.Close();
+            dlg.Dispose();
         }
 
         private void Form1_Shown(object sender, EventArgs e)
@@ -332,17 +337,21 @@ namespace OblaRio
                     List<string> msglist = new List<string>();
                     tick = Environment.TickCount;
                     int idx = 0;
-                    while (serialPort1.BytesToRead > 0)
+                    while (!iTimeout)
                     {
+                        if (serialPort1.BytesToRead == 0)
+                        {
+                            iTimeout = Environment.TickCount - tick > 2000;
+                            continue;
+                        }
                         string aText = serialPort1.ReadLine();
 
                         msglist.Add(aText.Trim());
                         idx++;
                         if (aText.IndexOf("FIN") == 0)
                         {
-                            // List<string>.ToString returns the type name, not the received lines,
-                            // so callers get a non-empty marker rather than the reply text.
-                            sRet = msglist.ToString();
+                            // The received lines, "FIN" included, one per line.
+                            sRet = string.Join("\r\n", msglist);
                             break;
                         }
                         if (Environment.TickCount - tick > 2000)
@@ -392,12 +401,11 @@ namespace OblaRio
             // 250 gives -60 ms and 20 gives 200 ms.
             if (numericUpDown_SteamLow.Value > 127)
             {
-                // With the "# ms" format, zero prints as " ms" with no digit.
                 this.label__SteamLow.Text = ((double)(numericUpDown_SteamLow.Value-256) * 10).ToString("# ms");
             }
             else
             {
-                this.label__SteamLow.Text = ((double)(numericUpDown_SteamLow.Value) * 10).ToString("# ms");
+                this.label__SteamLow.Text = ((double)(numericUpDown_SteamLow.Value) * 10).ToString("0 ms");
             }
         }
 
@@ -413,7 +421,7 @@ namespace OblaRio
             }
             else
             {
-                this.label_SteamHigh.Text = ((double)(numericUpDown_SteamHigh.Value) * 10).ToString("# ms");
+                this.label_SteamHigh.Text = ((double)(numericUpDown_SteamHigh.Value) * 10).ToString("0 ms");
             }
         }
 
@@ -554,8 +562,14 @@ namespace OblaRio
 
             }
             g.Dispose();
+            aPen2.Dispose();
+            aPen.Dispose();
+            aColorSolid.Dispose();
+            aBlackSolid.Dispose();
 
+            Image oldImage = pictureSpeedCurve.Image;
             pictureSpeedCurve.Image = b;
+            if (oldImage != null) oldImage.Dispose();
         }
 
         private void pictureSpeedCurve_MouseClick(object sender, MouseEventArgs e)
@@ -580,8 +594,10 @@ namespace OblaRio
                 label_CurvePoint.Text = "No." +idx.ToString();
                 SpeedCurveSelectedPoint = idx;
                 // Setting Value raises ValueChanged, and that handler is what stores the point and
-                // redraws.
+                // redraws. A value the box already holds raises none, so the handler is called
+                // here.
                 numericUpDown_CurvePoint.Value = val;
+                if (SpeedCurveTable[idx] != val) numericUpDown_CurvePoint_ValueChanged(sender, e);
             }
         }
 
@@ -804,7 +820,9 @@ namespace OblaRio
                 RegisterImportFile(openFlow.FileName);
 
                 int removeidx = GetFileListIndex(aFilename);
-                if (removeidx >= 0)
+                // A new file of the same name has already taken the old one's place (or was
+                // refused), so the entry found then is kept.
+                if (removeidx >= 0 && aFilename != Path.GetFileName(openFlow.FileName))
                 {
                     // The old file is removed from the data list, and every sequence that
                     // referenced it is pointed to the new name.
@@ -888,8 +906,7 @@ namespace OblaRio
         {
             FormMotorSpecific dlg = new FormMotorSpecific();
             // Every .mcfg file under the motorcfg folder and its subfolders is listed by name
-            // only. A file from a subfolder is then loaded from the top folder, where it may not
-            // exist.
+            // only; its full path is kept in the item's Tag and loaded from there.
             string aDir = Application.StartupPath + @"\motorcfg";
             DirectoryInfo aDirInfo = new DirectoryInfo(aDir);
 
@@ -897,14 +914,15 @@ namespace OblaRio
             {
                 ListViewItem aItem = new ListViewItem();
                 aItem.Text = System.IO.Path.GetFileName(aFile.FullName);
+                aItem.Tag = aFile.FullName;
                 dlg.listViewMotorCfg.Items.Add(aItem);
             }
             if(dlg.ShowDialog() == DialogResult.OK)
             {
                 if(dlg.listViewMotorCfg.SelectedItems.Count>0)
                 {
-                    string aFilename = dlg.listViewMotorCfg.SelectedItems[0].Text;
-                    LoadMotorConfiguration(aDir + @"\" + aFilename);
+                    string aFilename = (string)dlg.listViewMotorCfg.SelectedItems[0].Tag;
+                    LoadMotorConfiguration(aFilename);
                 }
             }
             dlg.Dispose();

@@ -116,13 +116,16 @@ namespace OblaRio
                     Thread.Sleep(0);
                 }
                 tick = Environment.TickCount;
-                // As in CommunicateWithRP2040, reading also stops when the input buffer is
-                // momentarily empty.
-                while (port.BytesToRead > 0)
+                // As in CommunicateWithRP2040, a momentarily empty input buffer is waited on
+                // until "FIN" arrives or the 2 s run out.
+                while (true)
                 {
-                    string aText = port.ReadLine();
-                    msglist.Add(aText.Trim());
-                    if (aText.IndexOf("FIN") == 0) break;
+                    if (port.BytesToRead > 0)
+                    {
+                        string aText = port.ReadLine();
+                        msglist.Add(aText.Trim());
+                        if (aText.IndexOf("FIN") == 0) break;
+                    }
                     if (Environment.TickCount - tick > 2000)
                     {
                         msglist.Clear();

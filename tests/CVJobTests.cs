@@ -114,6 +114,9 @@ namespace OblaRio.Tests
                 Assert.Equal("155", CV(f, 70));
                 f.Get<NumericUpDown>("numericUpDown_CurvePoint").Value = 160;
                 Assert.Equal("160", CV(f, 70));
+                // Point 5 clicked at the height the box already shows is set too.
+                f.Call("pictureSpeedCurve_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 80, 100, 0));
+                Assert.Equal("160", CV(f, 72));
 
                 string dir = Dialogs.TempDir(), saved = Path.Combine(dir, "s.csv"), load = Path.Combine(dir, "l.csv");
                 Dialogs.Answer(() => f.Press("button3_Click"), Dialogs.File(saved));
@@ -139,6 +142,14 @@ namespace OblaRio.Tests
                 Dialogs.Answer(() => f.Press("motorConfigurationToolStripMenuItem_Click"),
                     d => { ((FormMotorSpecific)d).listViewMotorCfg.Items.Cast<ListViewItem>().Single(i => i.Text == "Default.mcfg").Selected = true; Dialogs.Ok(d); });
                 Assert.Equal("16", CV(f, 2));
+                // A file in a subfolder of motorcfg is loaded from there.
+                string sub = Path.Combine(Application.StartupPath, "motorcfg", "sub");
+                Directory.CreateDirectory(sub);
+                File.WriteAllText(Path.Combine(sub, "Sub.mcfg"), "CV,2,30\r\n");
+                Dialogs.Answer(() => f.Press("motorConfigurationToolStripMenuItem_Click"),
+                    d => { ((FormMotorSpecific)d).listViewMotorCfg.Items.Cast<ListViewItem>().Single(i => i.Text == "Sub.mcfg").Selected = true; Dialogs.Ok(d); });
+                Directory.Delete(sub, true);
+                Assert.Equal("30", CV(f, 2));
 
                 Dialogs.Answer(() => f.Press("buttonImportMotorCfg_Click"), Dialogs.File(mcfg));
                 Assert.Equal("40", CV(f, 2));

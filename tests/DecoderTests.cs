@@ -16,10 +16,10 @@ namespace OblaRio.Tests
         Process decoder;
 
         // Starts the stand-in (decoder 201, long address 1234) and sets the port it prints for the WMI stand-in.
-        Form1 Detected()
+        Form1 Detected(string options = "")
         {
             var info = new ProcessStartInfo("python3", Path.Combine(Application.StartupPath, "../../../../stubs/decoder/decoder.py")
-                + " --link " + link + " --pid 201 --fver 1.2.3 --title Steam --ver 2024.02.15 --description Notes --cv 29=34 --cv 17=196 --cv 18=210")
+                + " --link " + link + " --pid 201 --fver 1.2.3 --title Steam --ver 2024.02.15 --description Notes --cv 29=34 --cv 17=196 --cv 18=210" + options)
             { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             decoder = Process.Start(info);
             decoder.BeginErrorReadLine();
@@ -49,7 +49,8 @@ namespace OblaRio.Tests
         [Fact]
         public void TimerTickShowsTypeFirmwareAndSoundInfo()
         {
-            var f = Detected();
+            // The reply to the probe comes in two parts; it is read on up to FIN.
+            var f = Detected(" --burst 20");
             var comm = f.Get<SmileComm>("Comm");
 
             Assert.Equal(SmileComm.DecoderState.FoundSerial, comm.State);

@@ -225,6 +225,11 @@ namespace OblaRio.Tests
             Assert.Equal(new[] { "bell.wav" }, f.Rows("listViewFileTree"));
             f.Call("SaveSoundFlowTemp", false);
             Assert.StartsWith("play,bell.wav,", f.Data("main.csv").Text());
+            // A new sound of the same name takes the old one's place.
+            select();
+            Dialogs.Answer(() => f.Press("replaceToOtherSoundToolStripMenuItem_Click"),
+                Dialogs.File(Projects.File(dir, "bell.wav", Projects.Wav(1, 8000, 10))), Dialogs.Yes, Dialogs.Ok);
+            Assert.Equal(8000u, f.Data("bell.wav").mWavSampleRate);
 
             select();
             string exported = Path.Combine(dir, "out.wav");

@@ -6,7 +6,8 @@
 # It opens a pseudo-terminal, links the terminal's end at the path given by --link, prints the
 # environment settings that the WMI stand-in (stubs/wmi) reads to list that port as the decoder's
 # USB serial port, and then answers each line the program sends ("\r\n" ended); every reply is
-# written at once and ends with the line FIN:
+# written at once (with --burst MS, the reply to who() in two parts MS ms apart) and ends with
+# the line FIN:
 #     who()          PID,<--pid>  FVER,<--fver>
 #     getsndinf()    DATATITLE,<--title>  DATAVER,<--ver>  DATADESCRIPTION,<--description>
 #     getcv(N)       CV<N>,<value of CV N>        (N 1..256, a table of 256 CVs, 0 at start)
@@ -21,6 +22,7 @@ import shlex
 import signal
 import sys
 import termios
+import time
 import tty
 
 parser = argparse.ArgumentParser(description="Decoder stand-in on a pseudo-terminal.")
@@ -31,6 +33,7 @@ parser.add_argument("--fver", default="1.0.0", help="firmware version for who()"
 parser.add_argument("--title", default="", help="DATATITLE for getsndinf()")
 parser.add_argument("--ver", default="", help="DATAVER for getsndinf()")
 parser.add_argument("--description", default="", help="DATADESCRIPTION for getsndinf()")
+parser.add_argument("--burst", type=int, default=0, metavar="MS", help="write the rest of the reply to who() MS ms after its first line")
 parser.add_argument("--cv", action="append", default=[], metavar="N=V", help="CV N holds V at start")
 args = parser.parse_args()
 
@@ -79,6 +82,9 @@ try:
             # A reply the program never read (it closed the port first) is dropped, so that it
             # cannot be taken for the answer to this line.
             termios.tcflush(slave, termios.TCIFLUSH)
+            if args.burst and line == "who()":
+                os.write(master, (reply.pop(0) + "\r\n").encode("utf-8"))
+                time.sleep(args.burst / 1000)
             os.write(master, ("\r\n".join(reply) + "\r\n").encode("utf-8"))
 except KeyboardInterrupt:
     pass
