@@ -255,8 +255,9 @@ namespace OblaRio
                 if (fileListIndex >= 0)
                 {
                     string strName = mDataList[fileListIndex].mFileName;
-                    string ext = Path.GetExtension(strName);
-                    // Only .wav files respond to a double-click; .csv and other types do nothing.
+                    string ext = Path.GetExtension(strName).ToLower();
+                    // Only .wav files (in any case) respond to a double-click; .csv and other types
+                    // do nothing.
                     if(ext == ".csv")
                     {
 

@@ -860,8 +860,8 @@ namespace OblaRio
             {
                 string filename = dat.mFileName;
 
-                // The extension check is case-sensitive, so ".CSV" entries are left alone.
-                if (Path.GetExtension(dat.mFileName) == ".csv")
+                // The extension is compared in lower case, so ".CSV" entries are rewritten too.
+                if (Path.GetExtension(dat.mFileName).ToLower() == ".csv")
                 {
                     string csvData = Encoding.UTF8.GetString(dat.mMemory.ToArray());
                     string replacedPrgData = csvData.Replace("," + oldSoundFile, "," + newSounfFile);
