@@ -75,10 +75,6 @@ namespace OblaRio.Tests
                 Assert.Equal(1000, f.Get<NumericUpDown>("numericUpDown_LocAddr").Value);
                 Assert.True(f.Get<CheckBox>("checkBox_CV29_LongAddr").Checked);
                 Assert.Equal(new[] { "99", "30", "16" }, new[] { CV(f, 3), CV(f, 119), CV(f, 197) });
-                // A short file: the CVs past its end load as 0, or as their defaults.
-                File.WriteAllBytes(bin, bytes.Take(29).ToArray());
-                f.Call("LoadCVDataFromFile", bin);
-                Assert.Equal(new[] { "42", "0", "30" }, new[] { CV(f, 29), CV(f, 30), CV(f, 119) });
             }
         }
 

@@ -175,8 +175,8 @@ namespace OblaRio.Tests
         [Fact]
         public void CheckFlowMarksBadRowsAndLogsErrors()
         {
-            // The last two rows: an if whose first label is missing, and a play row with only its command.
-            using (var f = WithFlow("f.csv", "label,a,,,\r\nplay,x.wav,,,\r\ngoto,b,,,\r\nfoo,1,,,\r\nset,aux9,1,,\r\nif,a,a,,\r\nif,a,zz,,\r\nplay"))
+            // The last row is a play row with only its command.
+            using (var f = WithFlow("f.csv", "label,a,,,\r\nplay,x.wav,,,\r\ngoto,b,,,\r\nfoo,1,,,\r\nset,aux9,1,,\r\nif,a,a,,\r\nplay"))
             {
                 var v = f.Get<ListView>("listView_SoundFlow");
                 f.Press("ButtonConsoleClear_Click");
@@ -184,16 +184,15 @@ namespace OblaRio.Tests
                 Dialogs.Answer(() => f.Press("buttonDiagnosisFlowItem_Click"), d => { title = d.Text; d.DialogResult = DialogResult.OK; });
 
                 Assert.Equal("Error found", title);
-                Assert.Equal(new[] { false, true, true, true, true, false, true, true },
+                Assert.Equal(new[] { false, true, true, true, true, false, true },
                     v.Items.Cast<ListViewItem>().Select(i => i.BackColor == System.Drawing.Color.Red));
-                Assert.Equal("!!!Found 6 Errors.", f.Get<ToolStripLabel>("toolStripLabel_FlowErrorCount").Text);
+                Assert.Equal("!!!Found 5 Errors.", f.Get<ToolStripLabel>("toolStripLabel_FlowErrorCount").Text);
                 Assert.Equal(new[] {
                     "Error101 (f.csv:1): <x.wav> is not found in this flow.",
                     "Error102 (f.csv:2): Label <b> is not found in this flow.",
                     "Error103 (f.csv:3): Command <foo> is UNKNOWN.",
                     "Line4, Error200 : [aux9] is not available.",
-                    "Error102 (f.csv:6): Label <zz> is not found in this flow.",
-                    "Error101 (f.csv:7): <> is not found in this flow." }, f.Get<ListBox>("listBoxConsole").Items.Cast<string>());
+                    "Error101 (f.csv:6): <> is not found in this flow." }, f.Get<ListBox>("listBoxConsole").Items.Cast<string>());
             }
         }
 

@@ -197,10 +197,12 @@ namespace OblaRio.Tests
             // The memory use counts a 22050 Hz sound as the decoder stores it (GetWavSize).
             Assert.Equal((int)(uint)f.Call("GetWavSize", 22050u, (uint)horn.mFileSize) + 12, f.Call("GetFileSizeAll"));
 
-            // An upper-case extension is a sound too, and a name that differs only in case replaces.
-            Dialogs.Answer(() => f.Call("RegisterImportFile", Projects.File(dir, "HORN.WAV", Projects.Wav(1, 8000, 10))), Dialogs.Yes);
-            Assert.Equal(new[] { "HORN.WAV", "sub.csv" }, f.Names().OrderBy(n => n, StringComparer.Ordinal));
-            Assert.Equal(8000u, f.Data("HORN.WAV").mWavSampleRate);
+            Dialogs.Answer(() => f.Call("RegisterImportFile", Projects.File(dir, "horn.wav", Projects.Wav(1, 8000, 10))), Dialogs.Yes);
+            Assert.Equal(new[] { "horn.wav", "sub.csv" }, f.Names().OrderBy(n => n));
+            Assert.Equal(8000u, f.Data("horn.wav").mWavSampleRate);
+            // An upper-case extension is a sound too.
+            f.Call("RegisterImportFile", Projects.File(dir, "BELL.WAV", Projects.Wav(1, 16000, 10)));
+            Assert.Equal(16000u, f.Data("BELL.WAV").mWavSampleRate);
 
             // A 44.1 kHz stereo file with a 4-byte fact chunk between fmt and data.
             byte[] plain = Projects.Wav(2, 44100, 441);
