@@ -803,8 +803,8 @@ namespace OblaRio
                 using (MemoryStream infoStream = new MemoryStream())
                 {
                     // The info text goes in as entry ID 0. Entries 1 to 3 are fixed files, and 4
-                    // up to RAMMON_CMD_DCCTURNOUT are filler entries, so each data file's mFileID
-                    // matches an ID that no fixed entry uses.
+                    // to 9 are filler entries, so each data file's mFileID (10 on) matches an ID
+                    // that no fixed entry uses.
                     string tmpFileInfo = GenerateFileInfo_Stream(infoStream);
                     tmpFileID = 0;
                     bw.Write(tmpFileID);
@@ -835,7 +835,7 @@ namespace OblaRio
                 bw.Write(this.mDataList[infoIndex].mMemory.ToArray(), 0, (int)this.mDataList[infoIndex].mMemory.Length);
 
                 //Reserved entries
-                for (int ii = 4; ii < RAMMON_CMD_DCCTURNOUT; ii++)
+                for (int ii = 4; ii < 10; ii++)
                 {
                     // Each reserved entry is ID, length 4, and the ID again as a 4-byte payload.
                     // ii is an int, so the ID is written as 4 bytes, the same width as a uint.
@@ -1268,11 +1268,10 @@ namespace OblaRio
         private string GenerateFileInfo_Stream(Stream inStream)
         {
             string fileInformation = "";
-            // File IDs start at RAMMON_CMD_DCCTURNOUT and rise by one per mDataList entry in list
-            // order, so IDs below that value stay free for the fixed entries written by
+            // File IDs start at 10 and rise by one per mDataList entry in list order, so IDs below that value stay free for the fixed entries written by
             // ExportDSFS. This method is the only place mFileID is assigned, so it must run before
             // any code that writes hex file names.
-            int fileID = RAMMON_CMD_DCCTURNOUT;
+            int fileID = 10;
             foreach (var item in this.mDataList)
             {
                 // The hex form of this ID becomes the exported file name (for example, ID 26

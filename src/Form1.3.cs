@@ -1014,7 +1014,7 @@ namespace OblaRio
             }
 
             //障害情報は除外して設定
-            SetCVValueFromList(154, RAMMON_CMD_ERROR);
+            SetCVValueFromList(154, 255);
         }
 
         //既定値を設定する
@@ -1029,7 +1029,7 @@ namespace OblaRio
             SetCVValueFromList(7, 1);
             SetCVValueFromList(8, 140);
             SetCVValueFromList(9, 0);
-            SetCVValueFromList(RAMMON_CMD_DCCTURNOUT, 2);
+            SetCVValueFromList(10, 2);
             SetCVValueFromList(28, 1);
             SetCVValueFromList(29, 10);
             SetCVValueFromList(53, 0);

@@ -326,11 +326,11 @@ namespace OblaRio
                 if (listView_CVlist.Items[i].SubItems.Count >= 3)
                 {
                     num = int.Parse(listView_CVlist.Items[i].SubItems[2].Text);
-                    // Values are clamped to 0..RAMMON_CMD_ERROR before the cast to byte. The cast
+                    // Values are clamped to 0..255 before the cast to byte. The cast
                     // alone would wrap, for example turning 300 into 44.
-                    if (num > RAMMON_CMD_ERROR)
+                    if (num > 255)
                     {
-                        num = RAMMON_CMD_ERROR;
+                        num = 255;
                     }
                     else if (num < 0)
                     {
@@ -356,9 +356,9 @@ namespace OblaRio
                 if (listView_CVlist.Items[i].SubItems.Count >= 3)
                 {
                     num = int.Parse(listView_CVlist.Items[i].SubItems[2].Text);
-                    if (num > RAMMON_CMD_ERROR)
+                    if (num > 255)
                     {
-                        num = RAMMON_CMD_ERROR;
+                        num = 255;
                     }
                     else if (num < 0)
                     {
@@ -386,9 +386,9 @@ namespace OblaRio
                 if (listView_CVlist.Items[i].SubItems.Count >= 3)
                 {
                     num = int.Parse(listView_CVlist.Items[i].SubItems[2].Text);
-                    if (num > RAMMON_CMD_ERROR)
+                    if (num > 255)
                     {
-                        num = RAMMON_CMD_ERROR;
+                        num = 255;
                     }
                     else if (num < 0)
                     {

@@ -757,9 +757,9 @@ namespace OblaRio
                                 // A non-numeric CV field throws here, and loading stops at that
                                 // line.
                                 int cvidx = int.Parse(elements[1]);
-                                // The CV number must be above 0 and below RAMMON_CMD_ERROR to be
+                                // The CV number must be above 0 and below 255 to be
                                 // written, so 0 and negative numbers are skipped.
-                                if (cvidx > 0 && cvidx < RAMMON_CMD_ERROR)
+                                if (cvidx > 0 && cvidx < 255)
                                 {
                                     listView_CVlist.Items[cvidx - 1].SubItems[2].Text = elements[2];
                                 }

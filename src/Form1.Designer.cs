@@ -507,7 +507,7 @@ namespace OblaRio
             // numericUpDown_IGain
             // 
             resources.ApplyResources(numericUpDown_IGain, "numericUpDown_IGain");
-            numericUpDown_IGain.Maximum = new decimal(new int[] { RAMMON_CMD_ERROR, 0, 0, 0 });
+            numericUpDown_IGain.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             numericUpDown_IGain.Name = "numericUpDown_IGain";
             numericUpDown_IGain.ValueChanged += numericUpDown_IGain_ValueChanged;
             // 
@@ -519,7 +519,7 @@ namespace OblaRio
             // numericUpDown_PGain
             // 
             resources.ApplyResources(numericUpDown_PGain, "numericUpDown_PGain");
-            numericUpDown_PGain.Maximum = new decimal(new int[] { RAMMON_CMD_ERROR, 0, 0, 0 });
+            numericUpDown_PGain.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             numericUpDown_PGain.Name = "numericUpDown_PGain";
             numericUpDown_PGain.ValueChanged += numericUpDown_PGain_ValueChanged;
             // 
@@ -531,7 +531,7 @@ namespace OblaRio
             // numericUpDown_BEMFGain
             // 
             resources.ApplyResources(numericUpDown_BEMFGain, "numericUpDown_BEMFGain");
-            numericUpDown_BEMFGain.Maximum = new decimal(new int[] { RAMMON_CMD_ERROR, 0, 0, 0 });
+            numericUpDown_BEMFGain.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             numericUpDown_BEMFGain.Name = "numericUpDown_BEMFGain";
             numericUpDown_BEMFGain.ValueChanged += numericUpDown_BEMFGain_ValueChanged;
             // 
@@ -543,7 +543,7 @@ namespace OblaRio
             // numericUpDown_BEMFCutoff
             // 
             resources.ApplyResources(numericUpDown_BEMFCutoff, "numericUpDown_BEMFCutoff");
-            numericUpDown_BEMFCutoff.Maximum = new decimal(new int[] { RAMMON_CMD_ERROR, 0, 0, 0 });
+            numericUpDown_BEMFCutoff.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             numericUpDown_BEMFCutoff.Name = "numericUpDown_BEMFCutoff";
             numericUpDown_BEMFCutoff.ValueChanged += numericUpDown_BEMFCutoff_ValueChanged;
             // 
@@ -569,21 +569,21 @@ namespace OblaRio
             // numericUpDown_MaxVoltage
             // 
             resources.ApplyResources(numericUpDown_MaxVoltage, "numericUpDown_MaxVoltage");
-            numericUpDown_MaxVoltage.Maximum = new decimal(new int[] { RAMMON_CMD_ERROR, 0, 0, 0 });
+            numericUpDown_MaxVoltage.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             numericUpDown_MaxVoltage.Name = "numericUpDown_MaxVoltage";
             numericUpDown_MaxVoltage.ValueChanged += numericUpDown_MaxVoltage_ValueChanged;
             // 
             // numericUpDown_MidVoltage
             // 
             resources.ApplyResources(numericUpDown_MidVoltage, "numericUpDown_MidVoltage");
-            numericUpDown_MidVoltage.Maximum = new decimal(new int[] { RAMMON_CMD_ERROR, 0, 0, 0 });
+            numericUpDown_MidVoltage.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             numericUpDown_MidVoltage.Name = "numericUpDown_MidVoltage";
             numericUpDown_MidVoltage.ValueChanged += numericUpDown_MidVoltage_ValueChanged;
             // 
             // numericUpDown_StartVoltage
             // 
             resources.ApplyResources(numericUpDown_StartVoltage, "numericUpDown_StartVoltage");
-            numericUpDown_StartVoltage.Maximum = new decimal(new int[] { RAMMON_CMD_ERROR, 0, 0, 0 });
+            numericUpDown_StartVoltage.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             numericUpDown_StartVoltage.Name = "numericUpDown_StartVoltage";
             numericUpDown_StartVoltage.ValueChanged += numericUpDown_StartVoltage_ValueChanged;
             // 
@@ -640,14 +640,14 @@ namespace OblaRio
             // numericUpDownDecTime
             // 
             resources.ApplyResources(numericUpDownDecTime, "numericUpDownDecTime");
-            numericUpDownDecTime.Maximum = new decimal(new int[] { RAMMON_CMD_ERROR, 0, 0, 0 });
+            numericUpDownDecTime.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             numericUpDownDecTime.Name = "numericUpDownDecTime";
             numericUpDownDecTime.ValueChanged += numericUpDownDecTime_ValueChanged;
             // 
             // numericUpDownAccTime
             // 
             resources.ApplyResources(numericUpDownAccTime, "numericUpDownAccTime");
-            numericUpDownAccTime.Maximum = new decimal(new int[] { RAMMON_CMD_ERROR, 0, 0, 0 });
+            numericUpDownAccTime.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             numericUpDownAccTime.Name = "numericUpDownAccTime";
             numericUpDownAccTime.ValueChanged += numericUpDownAccTime_ValueChanged;
             // 
@@ -718,7 +718,7 @@ namespace OblaRio
             // numericUpDown_MasterVolume
             // 
             resources.ApplyResources(numericUpDown_MasterVolume, "numericUpDown_MasterVolume");
-            numericUpDown_MasterVolume.Maximum = new decimal(new int[] { RAMMON_CMD_ERROR, 0, 0, 0 });
+            numericUpDown_MasterVolume.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             numericUpDown_MasterVolume.Name = "numericUpDown_MasterVolume";
             numericUpDown_MasterVolume.ValueChanged += numericUpDown_MasterVolume_ValueChanged;
             // 
@@ -771,7 +771,7 @@ namespace OblaRio
             // numericUpDown_CurvePoint
             // 
             resources.ApplyResources(numericUpDown_CurvePoint, "numericUpDown_CurvePoint");
-            numericUpDown_CurvePoint.Maximum = new decimal(new int[] { RAMMON_CMD_ERROR, 0, 0, 0 });
+            numericUpDown_CurvePoint.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             numericUpDown_CurvePoint.Name = "numericUpDown_CurvePoint";
             numericUpDown_CurvePoint.ValueChanged += numericUpDown_CurvePoint_ValueChanged;
             // 
@@ -1093,14 +1093,14 @@ namespace OblaRio
             // numericUpDown_SteamHigh
             // 
             resources.ApplyResources(numericUpDown_SteamHigh, "numericUpDown_SteamHigh");
-            numericUpDown_SteamHigh.Maximum = new decimal(new int[] { RAMMON_CMD_ERROR, 0, 0, 0 });
+            numericUpDown_SteamHigh.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             numericUpDown_SteamHigh.Name = "numericUpDown_SteamHigh";
             numericUpDown_SteamHigh.ValueChanged += numericUpDown_SteamHigh_ValueChanged;
             // 
             // numericUpDown_SteamLow
             // 
             resources.ApplyResources(numericUpDown_SteamLow, "numericUpDown_SteamLow");
-            numericUpDown_SteamLow.Maximum = new decimal(new int[] { RAMMON_CMD_ERROR, 0, 0, 0 });
+            numericUpDown_SteamLow.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             numericUpDown_SteamLow.Name = "numericUpDown_SteamLow";
             numericUpDown_SteamLow.ValueChanged += numericUpDown_SteamLow_ValueChanged;
             // 
@@ -1173,7 +1173,7 @@ namespace OblaRio
             // numericUpDown_KickStartVolt
             // 
             resources.ApplyResources(numericUpDown_KickStartVolt, "numericUpDown_KickStartVolt");
-            numericUpDown_KickStartVolt.Maximum = new decimal(new int[] { RAMMON_CMD_ERROR, 0, 0, 0 });
+            numericUpDown_KickStartVolt.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             numericUpDown_KickStartVolt.Name = "numericUpDown_KickStartVolt";
             numericUpDown_KickStartVolt.Tag = "0";
             numericUpDown_KickStartVolt.ValueChanged += numericUpDown_KickStartVolt_ValueChanged;

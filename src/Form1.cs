@@ -539,7 +539,7 @@ namespace OblaRio
                             {
                                 // Offset 10 skips the nine-character "DATATITLE" prefix plus one
                                 // separator character; a bare prefix gives an empty value.
-                                CurrentSound_title = comlist[i].Substring(Math.Min(RAMMON_CMD_DCCTURNOUT, comlist[i].Length));
+                                CurrentSound_title = comlist[i].Substring(Math.Min(10, comlist[i].Length));
                                 info = info + "Title : " + CurrentSound_title + "\r\n";
                             }
                             else if (comlist[i].IndexOf("DATAVER") == 0)
