@@ -15,16 +15,16 @@ namespace OblaRio
         /// </summary>
         private void checkSoundFlow(bool inMessageShow)
         {
-            int num = 0;
+            int errorCount = 0;
             // Stays "UNKNOWN" when the selected flow-tree row does not resolve to an entry in
             // mDataList.
-            string text = "UNKNOWN";
+            string flowFileName = "UNKNOWN";
             if (listViewFlowTree.SelectedItems.Count > 0)
             {
                 int fileListIndex = GetFileListIndex(listViewFlowTree.SelectedItems[0].SubItems[0].Text);
                 if (fileListIndex >= 0)
                 {
-                    text = mDataList[fileListIndex].mFileName;
+                    flowFileName = mDataList[fileListIndex].mFileName;
                 }
             }
             else
@@ -35,25 +35,25 @@ namespace OblaRio
             // 4 hold the jump labels.
             for (int i = 0; i < listView_SoundFlow.Items.Count; i++)
             {
-                string text2 = listView_SoundFlow.Items[i].SubItems[1].Text;
-                string text3 = "";
-                string text4 = "";
-                // Rows may have only the command column. When the argument is missing, text3 stays
-                // empty, so the file lookup below fails rather than throwing; text4 likewise holds
+                string command = listView_SoundFlow.Items[i].SubItems[1].Text;
+                string param1 = "";
+                string param2 = "";
+                // Rows may have only the command column. When the argument is missing, param1 stays
+                // empty, so the file lookup below fails rather than throwing; param2 likewise holds
                 // the first label of an "if".
                 if (listView_SoundFlow.Items[i].SubItems.Count > 2)
                 {
-                    text3 = listView_SoundFlow.Items[i].SubItems[2].Text;
+                    param1 = listView_SoundFlow.Items[i].SubItems[2].Text;
                 }
                 if (listView_SoundFlow.Items[i].SubItems.Count > 3)
                 {
-                    text4 = listView_SoundFlow.Items[i].SubItems[3].Text;
+                    param2 = listView_SoundFlow.Items[i].SubItems[3].Text;
                 }
                 // These commands take a sound file name. The name must match an entry already
                 // loaded into mDataList exactly, including case.
-                if (text2 == "play" || text2 == "sply" || text2 == "plyx" || text2 == "call" || text2 == "date")
+                if (command == "play" || command == "sply" || command == "plyx" || command == "call" || command == "date")
                 {
-                    if (SearchFileName(text3))
+                    if (SearchFileName(param1))
                     {
                         SetFlowItemBackColor(i);
                         continue;
@@ -63,19 +63,19 @@ namespace OblaRio
                     // message changes.
                     if (mSelectedIndex >= 0)
                     {
-                        listBoxConsole.Items.Add("Error101 (" + text + ":" + i + "): <" + text3 + "> is not found in this flow.");
+                        listBoxConsole.Items.Add("Error101 (" + flowFileName + ":" + i + "): <" + param1 + "> is not found in this flow.");
                     }
                     else
                     {
-                        listBoxConsole.Items.Add("Error101 (Unknown file:" + i + "): <" + text3 + "> is not found in this flow.");
+                        listBoxConsole.Items.Add("Error101 (Unknown file:" + i + "): <" + param1 + "> is not found in this flow.");
                     }
-                    num++;
+                    errorCount++;
                 }
-                else if (text2 == "goto")
+                else if (command == "goto")
                 {
                     // A label is valid if any "label" row in the same flow has the same name. It
                     // does not matter whether the label comes before or after the jump.
-                    if (SearchLabel(text3))
+                    if (SearchLabel(param1))
                     {
                         SetFlowItemBackColor(i);
                         continue;
@@ -83,15 +83,15 @@ namespace OblaRio
                     listView_SoundFlow.Items[i].BackColor = Color.Red;
                     if (mSelectedIndex >= 0)
                     {
-                        listBoxConsole.Items.Add("Error102 (" + text + ":" + i + "): Label <" + text3 + "> is not found in this flow.");
+                        listBoxConsole.Items.Add("Error102 (" + flowFileName + ":" + i + "): Label <" + param1 + "> is not found in this flow.");
                     }
-                    num++;
+                    errorCount++;
                 }
-                else if (text2 == "if")
+                else if (command == "if")
                 {
                     // The first label of an "if" is required. The second label, in column 4, is
                     // optional.
-                    if (SearchLabel(text4))
+                    if (SearchLabel(param2))
                     {
                         SetFlowItemBackColor(i);
                     }
@@ -100,9 +100,9 @@ namespace OblaRio
                         listView_SoundFlow.Items[i].BackColor = Color.Red;
                         if (mSelectedIndex >= 0)
                         {
-                            listBoxConsole.Items.Add("Error102 (" + text + ":" + i + "): Label <" + text4 + "> is not found in this flow.");
+                            listBoxConsole.Items.Add("Error102 (" + flowFileName + ":" + i + "): Label <" + param2 + "> is not found in this flow.");
                         }
-                        num++;
+                        errorCount++;
                     }
                     // A row with only four columns has no second label, so its colour is left as
                     // set just above.
@@ -119,41 +119,41 @@ namespace OblaRio
                         continue;
                     }
                     listView_SoundFlow.Items[i].BackColor = Color.Red;
-                    listBoxConsole.Items.Add("Error102 (" + text + ":" + i + "): Label <" + listView_SoundFlow.Items[i].SubItems[4].Text + "> is not found in this flow.");
-                    num++;
+                    listBoxConsole.Items.Add("Error102 (" + flowFileName + ":" + i + "): Label <" + listView_SoundFlow.Items[i].SubItems[4].Text + "> is not found in this flow.");
+                    errorCount++;
                 }
-                else if (text2 == "set")
+                else if (command == "set")
                 {
                     // "set" names a sound-flow variable rather than a file or label. Its name must
                     // be accepted by DSCommon.CheckSFValueName.
-                    if (!DSCommon.CheckSFValueName(text3))
+                    if (!DSCommon.CheckSFValueName(param1))
                     {
                         listView_SoundFlow.Items[i].BackColor = Color.Red;
-                        logError(i, 200, "[" + text3 + "] is not available.");
-                        num++;
+                        logError(i, 200, "[" + param1 + "] is not available.");
+                        errorCount++;
                     }
                 }
-                else if (DSCommon.GetCommand_JPName(text2.Trim()) == "")
+                else if (DSCommon.GetCommand_JPName(command.Trim()) == "")
                 {
                     listView_SoundFlow.Items[i].BackColor = Color.Red;
-                    listBoxConsole.Items.Add("Error103 (" + text + ":" + i + "): Command <" + listView_SoundFlow.Items[i].SubItems[1].Text + "> is UNKNOWN.");
-                    num++;
+                    listBoxConsole.Items.Add("Error103 (" + flowFileName + ":" + i + "): Command <" + listView_SoundFlow.Items[i].SubItems[1].Text + "> is UNKNOWN.");
+                    errorCount++;
                 }
             }
             // The message box is optional, so that a silent check can refresh the error counter
             // without interrupting the user.
             if (inMessageShow)
             {
-                if (num == 0)
+                if (errorCount == 0)
                 {
                     MessageBox.Show("No error found.", "No error found", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else
                 {
-                    MessageBox.Show(num + " error found. Check console tab.", "Error found", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(errorCount + " error found. Check console tab.", "Error found", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
-            if (num == 0)
+            if (errorCount == 0)
             {
                 toolStripLabel_FlowErrorCount.Text = "No Errors.";
                 // A transparent colour hides the label text when there are no errors.
@@ -161,7 +161,7 @@ namespace OblaRio
             }
             else
             {
-                toolStripLabel_FlowErrorCount.Text = "!!!Found " + num + " Errors.";
+                toolStripLabel_FlowErrorCount.Text = "!!!Found " + errorCount + " Errors.";
                 toolStripLabel_FlowErrorCount.ForeColor = Color.Red;
             }
         }
@@ -188,16 +188,16 @@ namespace OblaRio
         /// </summary>
         public bool SearchFileName(string inFileName)
         {
-            int num = -1;
+            int foundIndex = -1;
             for (int i = 0; i < mDataList.Count; i++)
             {
                 if (mDataList[i].mFileName == inFileName)
                 {
-                    num = i;
+                    foundIndex = i;
                     break;
                 }
             }
-            return num >= 0;
+            return foundIndex >= 0;
         }
 
         /// <summary>
@@ -206,15 +206,15 @@ namespace OblaRio
         /// </summary>
         public bool SearchLabel(string inLabelName)
         {
-            int num = -1;
+            int foundIndex = -1;
             for (int i = 0; i < listView_SoundFlow.Items.Count; i++)
             {
                 if (listView_SoundFlow.Items[i].SubItems[1].Text == "label" && listView_SoundFlow.Items[i].SubItems.Count > 2 && listView_SoundFlow.Items[i].SubItems[2].Text == inLabelName)
                 {
-                    num = i;
+                    foundIndex = i;
                 }
             }
-            return num >= 0;
+            return foundIndex >= 0;
         }
 
         private void ButtonConsoleClear_Click(object sender, EventArgs e)
@@ -230,7 +230,6 @@ namespace OblaRio
         {
             if (listViewFileTree.SelectedItems.Count > 0)
             {
-                _ = listViewFileTree.SelectedItems[0].Index;
                 int fileListIndex = GetFileListIndex(listViewFileTree.SelectedItems[0].SubItems[0].Text);
                 if (listViewFileTree.SelectedItems.Count == 0 || fileListIndex < 0)
                 {
@@ -258,22 +257,22 @@ namespace OblaRio
         /// </summary>
         private int CVValueCheck(int inCVNo, int inCVVal)
         {
-            int num = inCVVal;
+            int result = inCVVal;
             if (inCVNo == 118 || inCVNo == 119)
             {
-                if (num == 0 || num > 40)
+                if (result == 0 || result > 40)
                 {
-                    num = 30;
+                    result = 30;
                 }
             }
             else if (inCVNo == 196 || inCVNo == 197)
             {
-                if (num == 0 || num > 32)
+                if (result == 0 || result > 32)
                 {
-                    num = 16;
+                    result = 16;
                 }
             }
-            return num;
+            return result;
         }
 
         /// <summary>
@@ -289,8 +288,8 @@ namespace OblaRio
                 {
                     // ReadByte returns -1 past the end of a short file. Such a CV is taken as 0, as
                     // ClearCVList left it, and CVValueCheck may still replace it.
-                    int num = Math.Max(fileStream.ReadByte(), 0);
-                    listView_CVlist.Items[i].SubItems[2].Text = CVValueCheck(i + 1, num).ToString();
+                    int cvVal = Math.Max(fileStream.ReadByte(), 0);
+                    listView_CVlist.Items[i].SubItems[2].Text = CVValueCheck(i + 1, cvVal).ToString();
                 }
             }
             // The editor controls are refreshed only after all 256 rows are filled, because they
@@ -307,8 +306,8 @@ namespace OblaRio
             ClearCVList();
             for (int i = 0; i < 256; i++)
             {
-                int num = Math.Max(inStream.ReadByte(), 0);
-                listView_CVlist.Items[i].SubItems[2].Text = CVValueCheck(i + 1, num).ToString();
+                int cvVal = Math.Max(inStream.ReadByte(), 0);
+                listView_CVlist.Items[i].SubItems[2].Text = CVValueCheck(i + 1, cvVal).ToString();
             }
             UpdateCVEditors();
         }
@@ -322,22 +321,22 @@ namespace OblaRio
             Array.Clear(outBuf, 0, outBuf.Length);
             for (int i = 0; i < listView_CVlist.Items.Count; i++)
             {
-                int num = 0;
+                int cvVal = 0;
                 if (listView_CVlist.Items[i].SubItems.Count >= 3)
                 {
-                    num = int.Parse(listView_CVlist.Items[i].SubItems[2].Text);
+                    cvVal = int.Parse(listView_CVlist.Items[i].SubItems[2].Text);
                     // Values are clamped to 0..255 before the cast to byte. The cast
                     // alone would wrap, for example turning 300 into 44.
-                    if (num > 255)
+                    if (cvVal > 255)
                     {
-                        num = 255;
+                        cvVal = 255;
                     }
-                    else if (num < 0)
+                    else if (cvVal < 0)
                     {
-                        num = 0;
+                        cvVal = 0;
                     }
                 }
-                outBuf[i + 1] = (byte)num;
+                outBuf[i + 1] = (byte)cvVal;
             }
         }
 
@@ -348,28 +347,28 @@ namespace OblaRio
         /// </summary>
         private void SaveCVDataCSV(string inFileName)
         {
-            string text = "";
+            string csvText = "";
             for (int i = 0; i < listView_CVlist.Items.Count; i++)
             {
-                int num = 0;
-                text = text + "CV" + (i + 1);
+                int cvVal = 0;
+                csvText = csvText + "CV" + (i + 1);
                 if (listView_CVlist.Items[i].SubItems.Count >= 3)
                 {
-                    num = int.Parse(listView_CVlist.Items[i].SubItems[2].Text);
-                    if (num > 255)
+                    cvVal = int.Parse(listView_CVlist.Items[i].SubItems[2].Text);
+                    if (cvVal > 255)
                     {
-                        num = 255;
+                        cvVal = 255;
                     }
-                    else if (num < 0)
+                    else if (cvVal < 0)
                     {
-                        num = 0;
+                        cvVal = 0;
                     }
                 }
                 // A row without a value column is written as 0.
-                text = text + "," + num + ",\"" + listView_CVlist.Items[i].SubItems[1].Text + "\"\r\n";
+                csvText = csvText + "," + cvVal + ",\"" + listView_CVlist.Items[i].SubItems[1].Text + "\"\r\n";
             }
             StreamWriter streamWriter = new StreamWriter(inFileName, append: false, System.Text.Encoding.UTF8);
-            streamWriter.Write(text);
+            streamWriter.Write(csvText);
             streamWriter.Close();
         }
 
@@ -382,20 +381,20 @@ namespace OblaRio
             outpStream.SetLength(0L);
             for (int i = 0; i < listView_CVlist.Items.Count; i++)
             {
-                int num = 0;
+                int cvVal = 0;
                 if (listView_CVlist.Items[i].SubItems.Count >= 3)
                 {
-                    num = int.Parse(listView_CVlist.Items[i].SubItems[2].Text);
-                    if (num > 255)
+                    cvVal = int.Parse(listView_CVlist.Items[i].SubItems[2].Text);
+                    if (cvVal > 255)
                     {
-                        num = 255;
+                        cvVal = 255;
                     }
-                    else if (num < 0)
+                    else if (cvVal < 0)
                     {
-                        num = 0;
+                        cvVal = 0;
                     }
                 }
-                outpStream.WriteByte((byte)num);
+                outpStream.WriteByte((byte)cvVal);
             }
         }
 
@@ -405,10 +404,10 @@ namespace OblaRio
         private int GetCVValueFromList(int inCVNo)
         {
             int result = 0;
-            int num = inCVNo - 1;
-            if (num < listView_CVlist.Items.Count && num >= 0)
+            int itemIndex = inCVNo - 1;
+            if (itemIndex < listView_CVlist.Items.Count && itemIndex >= 0)
             {
-                result = int.Parse(listView_CVlist.Items[num].SubItems[2].Text);
+                result = int.Parse(listView_CVlist.Items[itemIndex].SubItems[2].Text);
             }
             return result;
         }
@@ -418,10 +417,10 @@ namespace OblaRio
         /// </summary>
         private void SetCVValueFromList(int inCVNo, int inCVVal)
         {
-            int num = inCVNo - 1;
-            if (num < listView_CVlist.Items.Count && num >= 0)
+            int itemIndex = inCVNo - 1;
+            if (itemIndex < listView_CVlist.Items.Count && itemIndex >= 0)
             {
-                listView_CVlist.Items[num].SubItems[2].Text = inCVVal.ToString();
+                listView_CVlist.Items[itemIndex].SubItems[2].Text = inCVVal.ToString();
             }
         }
 
@@ -871,11 +870,11 @@ namespace OblaRio
             formInputDlg.textBox1.Text = listView_CVlist.SelectedItems[0].SubItems[2].Text;
             if (formInputDlg.ShowDialog() == DialogResult.OK)
             {
-                string text = formInputDlg.textBox1.Text;
-                if (text != "")
+                string inputText = formInputDlg.textBox1.Text;
+                if (inputText != "")
                 {
                     // The item index is 0-based and the CV number is 1-based, hence the +1.
-                    UpdateCVItem(listView_CVlist.SelectedItems[0].Index + 1, int.Parse(text));
+                    UpdateCVItem(listView_CVlist.SelectedItems[0].Index + 1, int.Parse(inputText));
                 }
             }
         }
@@ -930,14 +929,14 @@ namespace OblaRio
             numericUpDown_BEMFMeasurementGap.Value = MinMax(int.Parse(listView_CVlist.Items[117].SubItems[2].Text), 3, 40);
             // CV65 holds the kick voltage (0–255). Both CV65 and CV64 are read before any of
             // these controls is set, since each control's handler writes them.
-            int num = int.Parse(listView_CVlist.Items[64].SubItems[2].Text);
+            int kickVolt = int.Parse(listView_CVlist.Items[64].SubItems[2].Text);
             // CV64: bits 0–4 hold the kick count and bits 5–7 hold the adjustment. For example,
             // 0xA5 = 165 gives count 5, and 165 >> 5 = 5, which gives +1.
-            int num2 = int.Parse(listView_CVlist.Items[63].SubItems[2].Text);
-            numericUpDown_KickStartVolt.Value = num;
-            numericUpDown_KickStartCnt.Value = num2 & 0x1F;
+            int kickBits = int.Parse(listView_CVlist.Items[63].SubItems[2].Text);
+            numericUpDown_KickStartVolt.Value = kickVolt;
+            numericUpDown_KickStartCnt.Value = kickBits & 0x1F;
             // A count of zero forces the adjustment to 0, whatever the upper bits are.
-            if ((num2 & 0x1F) == 0)
+            if ((kickBits & 0x1F) == 0)
             {
                 numericUpDown_KickAdjust.Value = 0m;
             }
@@ -945,7 +944,7 @@ namespace OblaRio
             {
                 // The 3-bit field maps 1..7 to −3..+3, with 4 as neutral. A field value of 0
                 // matches no case, so the control keeps its previous value.
-                switch (num2 >> 5)
+                switch (kickBits >> 5)
                 {
                     case 1:
                         numericUpDown_KickAdjust.Value = -3m;
@@ -971,7 +970,7 @@ namespace OblaRio
                 }
             }
             // CV62 acts as a switch: "0" means off, and any other text means on.
-            cBox_PowerCut.SelectedIndex = ((!(listView_CVlist.Items[61].SubItems[2].Text == "0")) ? 1 : 0);
+            cBox_PowerCut.SelectedIndex = (listView_CVlist.Items[61].SubItems[2].Text != "0") ? 1 : 0;
             numericUpDown_PGain.Value = int.Parse(listView_CVlist.Items[54].SubItems[2].Text);
             numericUpDown_IGain.Value = int.Parse(listView_CVlist.Items[55].SubItems[2].Text);
             // CV67–CV94 form the 28-step speed table, at items 66 to 93.
@@ -996,13 +995,13 @@ namespace OblaRio
             trackBar_ToneControl_Bass.Value = Math.Min(Math.Max(int.Parse(listView_CVlist.Items[195].SubItems[2].Text), 1), 32);
             // CV29 bits: 0 is reverse, 1 is speed steps, 2 is analog mode, 3 is RailCom, 4 is the
             // speed curve and 5 is the long address.
-            int num3 = int.Parse(listView_CVlist.Items[28].SubItems[2].Text);
-            comboBox_SpeedCurveEnable.SelectedIndex = (((num3 >> 4) & 1) == 1) ? 1 : 0;
-            checkBox_CV29_LongAddr.Checked = ((num3 >> 5) & 1) == 1;
-            checkBox_CV29_RailCom.Checked = ((num3 >> 3) & 1) == 1;
-            checkBox_CV29_Analog.Checked = ((num3 >> 2) & 1) == 1;
-            checkBox_CV29_SpeedStep.Checked = ((num3 >> 1) & 1) == 1;
-            checkBox_CV29_Rev.Checked = (num3 & 1) == 1;
+            int cv29 = int.Parse(listView_CVlist.Items[28].SubItems[2].Text);
+            comboBox_SpeedCurveEnable.SelectedIndex = (((cv29 >> 4) & 1) == 1) ? 1 : 0;
+            checkBox_CV29_LongAddr.Checked = ((cv29 >> 5) & 1) == 1;
+            checkBox_CV29_RailCom.Checked = ((cv29 >> 3) & 1) == 1;
+            checkBox_CV29_Analog.Checked = ((cv29 >> 2) & 1) == 1;
+            checkBox_CV29_SpeedStep.Checked = ((cv29 >> 1) & 1) == 1;
+            checkBox_CV29_Rev.Checked = (cv29 & 1) == 1;
             // The long address is (CV17 & 0x3F) × 256 + CV18. For example, CV17 = 196 and CV18 =
             // 210 give 4 × 256 + 210 = 1234. Otherwise the short address in CV1 is shown.
             if (checkBox_CV29_LongAddr.Checked)
@@ -1035,24 +1034,23 @@ namespace OblaRio
         private void timerDriveSearch_Tick(object sender, EventArgs e)
         {
             string[] logicalDrives = Directory.GetLogicalDrives();
-            string text = "";
-            string[] array = logicalDrives;
-            foreach (string path in array)
+            string foundDrive = "";
+            foreach (string path in logicalDrives)
             {
                 // A drive counts only if it is removable, holds both marker files and has the
                 // volume label "RPI-RP2". If several drives qualify, the last one wins.
                 DriveInfo driveInfo = new DriveInfo(path.Substring(0, 1));
                 if (driveInfo.DriveType == DriveType.Removable && File.Exists(path + "INFO_UF2.TXT") && File.Exists(path + "INDEX.HTM") && driveInfo.VolumeLabel == "RPI-RP2")
                 {
-                    text = path;
+                    foundDrive = path;
                 }
             }
             switch (Comm.GetState())
             {
                 case SmileComm.DecoderState.None:
-                    if (text != "")
+                    if (foundDrive != "")
                     {
-                        toolStripStatusLabel_Msg.Text = "Found Device at " + text;
+                        toolStripStatusLabel_Msg.Text = "Found Device at " + foundDrive;
                         Comm.ChangeState(SmileComm.DecoderState.FoundDrive);
                         toolStripStatusLabel_DecoderPrograOK.Image = OblaRio.Properties.Resources.decoder_fill;
                     }
@@ -1076,7 +1074,7 @@ namespace OblaRio
                 case SmileComm.DecoderState.FoundSerial:
                     // If the drive appears while connected over serial, the state drops to None.
                     // The next tick then moves it to FoundDrive.
-                    if (text != "")
+                    if (foundDrive != "")
                     {
                         Comm.ChangeState(SmileComm.DecoderState.None);
                         toolStripStatusLabel_DecoderPrograOK.Image = OblaRio.Properties.Resources.decoder_fill;
@@ -1090,7 +1088,7 @@ namespace OblaRio
                     }
                     break;
                 case SmileComm.DecoderState.FoundDrive:
-                    if (text == "")
+                    if (foundDrive == "")
                     {
                         toolStripStatusLabel_Msg.Text = "Not Found Device";
                         Comm.ChangeState(SmileComm.DecoderState.None);
@@ -1126,25 +1124,25 @@ namespace OblaRio
         /// </summary>
         private void buttonCopyFlowItem_Click(object sender, EventArgs e)
         {
-            string text = "EVVIFEN,SOUNDLOW,SMILESOUND\r\n";
+            string clipText = "EVVIFEN,SOUNDLOW,SMILESOUND\r\n";
             if (listView_SoundFlow.SelectedItems.Count > 0)
             {
                 for (int i = 0; i < listView_SoundFlow.SelectedItems.Count; i++)
                 {
-                    string text2 = "";
+                    string lineText = "";
                     for (int j = 1; j < listView_SoundFlow.SelectedItems[i].SubItems.Count; j++)
                     {
-                        if (text2.Length > 0)
+                        if (lineText.Length > 0)
                         {
-                            text2 += ",";
+                            lineText += ",";
                         }
-                        text2 += listView_SoundFlow.SelectedItems[i].SubItems[j].Text;
+                        lineText += listView_SoundFlow.SelectedItems[i].SubItems[j].Text;
                     }
-                    text2 += "\r\n";
-                    text += text2;
+                    lineText += "\r\n";
+                    clipText += lineText;
                 }
             }
-            Clipboard.SetDataObject(text);
+            Clipboard.SetDataObject(clipText);
         }
     }
 }
