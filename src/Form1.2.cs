@@ -160,7 +160,7 @@ namespace OblaRio
         private string GetEditedCSVDatas()
         {
             string result = "";
-            for (int iii = 0; (int)iii<listView_SoundFlow.Items.Count; iii++)
+            for (int iii = 0; iii<listView_SoundFlow.Items.Count; iii++)
             {
                 //Not contain ListView.ListViewItem.Index
                 for(int jjj=1;jjj<listView_SoundFlow.Items[iii].SubItems.Count;jjj++)
@@ -206,8 +206,7 @@ namespace OblaRio
                     }
                     else
                     {
-                        var tempData1 = new MemoryStream();
-                        this.mDataList[tmpIndex].mMemory = tempData1;
+                        this.mDataList[tmpIndex].mMemory = new MemoryStream();
                         byte[] tmpCsvBuff = System.Text.Encoding.UTF8.GetBytes(TextBufferOfCSV);
                         this.mDataList[tmpIndex].mMemory.Write(tmpCsvBuff, 0, tmpCsvBuff.Length);
                         this.mDataList[tmpIndex].mMemory.Position = 0;
@@ -575,7 +574,7 @@ namespace OblaRio
                 newItem.mWavChannel = 0;
 
                 //wav files bits
-                newItem.mWavBit = 0+99;
+                newItem.mWavBit = 99;
 
                 //wav file sample rate
                 newItem.mWavSampleRate = 0;

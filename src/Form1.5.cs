@@ -513,25 +513,25 @@ namespace OblaRio
                         switch (kickAdj)
                         {
                             case -3:
-                                value += ((4 * 8));
+                                value += 4 * 8;
                                 break;
                             case -2:
-                                value += ((8 * 8));
+                                value += 8 * 8;
                                 break;
                             case -1:
-                                value += ((12 * 8));
+                                value += 12 * 8;
                                 break;
                             case 0:
-                                value += ((16 * 8));
+                                value += 16 * 8;
                                 break;
                             case 1:
-                                value += ((20 * 8));
+                                value += 20 * 8;
                                 break;
                             case 2:
-                                value += ((24 * 8));
+                                value += 24 * 8;
                                 break;
                             case 3:
-                                value += ((28 * 8));
+                                value += 28 * 8;
                                 break;
                         }
                     }
@@ -607,13 +607,13 @@ namespace OblaRio
         //------------------------------[ AUX Head ]------------------------------------------
         private void comboBox_AUX_Head_SelectedIndexChanged(object sender, EventArgs e)
         {
-            UpdateCVItem(185, (int)comboBox_AUX_Head.SelectedIndex);
+            UpdateCVItem(185, comboBox_AUX_Head.SelectedIndex);
         }
 
         //------------------------------[ AUX Tail ]------------------------------------------
         private void comboBox_AUX_Tail_SelectedIndexChanged(object sender, EventArgs e)
         {
-            UpdateCVItem(186, (int)comboBox_AUX_Tail.SelectedIndex);
+            UpdateCVItem(186, comboBox_AUX_Tail.SelectedIndex);
         }
 
         //------------------------------[ AUX1~8 ]------------------------------------------
@@ -625,28 +625,28 @@ namespace OblaRio
             switch( (((System.Windows.Forms.ComboBox)sender).Tag).ToString() )
             {
                 case "1":
-                    UpdateCVItem(187, (int)comboBox_AUX_1.SelectedIndex);
+                    UpdateCVItem(187, comboBox_AUX_1.SelectedIndex);
                     break;
                 case "2":
-                    UpdateCVItem(188, (int)comboBox_AUX_2.SelectedIndex);
+                    UpdateCVItem(188, comboBox_AUX_2.SelectedIndex);
                     break;
                 case "3":
-                    UpdateCVItem(189, (int)comboBox_AUX_3.SelectedIndex);
+                    UpdateCVItem(189, comboBox_AUX_3.SelectedIndex);
                     break;
                 case "4":
-                    UpdateCVItem(190, (int)comboBox_AUX_4.SelectedIndex);
+                    UpdateCVItem(190, comboBox_AUX_4.SelectedIndex);
                     break;
                 case "5":
-                    UpdateCVItem(191, (int)comboBox_AUX_5.SelectedIndex);
+                    UpdateCVItem(191, comboBox_AUX_5.SelectedIndex);
                     break;
                 case "6":
-                    UpdateCVItem(192, (int)comboBox_AUX_6.SelectedIndex);
+                    UpdateCVItem(192, comboBox_AUX_6.SelectedIndex);
                     break;
                 case "7":
-                    UpdateCVItem(193, (int)comboBox_AUX_7.SelectedIndex);
+                    UpdateCVItem(193, comboBox_AUX_7.SelectedIndex);
                     break;
                 case "8":
-                    UpdateCVItem(194, (int)comboBox_AUX_8.SelectedIndex);
+                    UpdateCVItem(194, comboBox_AUX_8.SelectedIndex);
                     break;
             }
 
@@ -733,7 +733,7 @@ namespace OblaRio
 
             for (int i = 0; i < 100; i++) short_buf[i] = (short)(i + 1);
 
-            for (int i = 0; i < 1 * 72; i++)
+            for (int i = 0; i < 72; i++)
             {
                 System.Console.WriteLine(i.ToString() + ": " + output_array[i].ToString());
             }

@@ -519,20 +519,20 @@ namespace OblaRio
 
         private void trackBar_ToneControl_Bass_ValueChanged(object sender, EventArgs e)
         {
-            UpdateCVItem(196, decimal.ToInt32(trackBar_ToneControl_Bass.Value));
+            UpdateCVItem(196, trackBar_ToneControl_Bass.Value);
             label_val_bass.Text = trackBar_ToneControl_Bass.Value.ToString();
         }
 
         private void trackBar_ToneControl_Tremble_ValueChanged(object sender, EventArgs e)
         {
-            UpdateCVItem(197, decimal.ToInt32(trackBar_ToneControl_Tremble.Value));
+            UpdateCVItem(197, trackBar_ToneControl_Tremble.Value);
             label_val_tremble.Text = trackBar_ToneControl_Tremble.Value.ToString();
         }
 
         private void DrawSpeedCurve()
         {
-            Bitmap b = new Bitmap(pictureSpeedCurve.Width, pictureSpeedCurve.Height);
-            Graphics g = Graphics.FromImage(b);
+            Bitmap bitmap = new Bitmap(pictureSpeedCurve.Width, pictureSpeedCurve.Height);
+            Graphics g = Graphics.FromImage(bitmap);
 
             Pen aPen2 = new Pen(Color.Gray, 2);
             Pen aPen = new Pen(Color.Black, 1);
@@ -568,7 +568,7 @@ namespace OblaRio
             aBlackSolid.Dispose();
 
             Image oldImage = pictureSpeedCurve.Image;
-            pictureSpeedCurve.Image = b;
+            pictureSpeedCurve.Image = bitmap;
             if (oldImage != null) oldImage.Dispose();
         }
 
