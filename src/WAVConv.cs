@@ -24,7 +24,7 @@ namespace OblaRio
 				inSourcePos = (int)Math.Truncate(cnt * (1 / freqrate));
 				// The weight is the fractional part of the source position above (0.78 in that
 				// example). For freqrate 1.0 it is always 0, so samples are copied unchanged.
-				x = (double)(cnt * (1 / freqrate) - inSourcePos);
+				x = cnt * (1 / freqrate) - inSourcePos;
 				// Both neighbours must lie inside inBuf. At the last input sample the code falls
 				// back to that sample alone.
 				if (inSourcePos >= 0 && (inSourcePos + 1) < inBuf.Length)
@@ -55,7 +55,7 @@ namespace OblaRio
 			{
 				sample = (double)0.0f;
 				inSourcePos = (int)Math.Truncate(cnt * (1 / freqrate));
-				x = (double)(cnt * (1 / freqrate) - inSourcePos);
+				x = cnt * (1 / freqrate) - inSourcePos;
 
 				if (inSourcePos >= 0 && (inSourcePos + 1) < inBuf.Length)
 				{
@@ -84,7 +84,7 @@ namespace OblaRio
 			{
 				smp = (double)0.0f;
 				inSourcePos = (int)Math.Truncate(cnt * (1 / freqrate));
-				x = (double)(cnt * (1 / freqrate) - inSourcePos);
+				x = cnt * (1 / freqrate) - inSourcePos;
 				for (int index = -16; index <= 16; index++)
 				{
 					if (((inSourcePos + index) >= 0) && ((inSourcePos + index) < inBuf.Length))
@@ -130,14 +130,14 @@ namespace OblaRio
 
 			for (int cnt = 0; cnt < inDestSize; cnt++)
 			{
-				buf = ((double)inBuf[cnt] - (double)128.0) * inVolume + (double)128.0;
+				buf = ((double)inBuf[cnt] - 128.0) * inVolume + 128.0;
 				if (buf > (double)255)
 				{
 					buf = (double)255;
 				}
-				else if (buf < (double)0.0)
+				else if (buf < 0.0)
 				{
-					buf = (double)0.0;
+					buf = 0.0;
 				}
 				outBuf[cnt] = (byte)buf;
 			}
@@ -152,7 +152,7 @@ namespace OblaRio
 			{
 				return 1.0;
 			}
-			return (double)(System.Math.Sin(System.Math.PI * inX) / (System.Math.PI * inX));
+			return System.Math.Sin(System.Math.PI * inX) / (System.Math.PI * inX);
 		}
 
 		/// <summary>
@@ -454,7 +454,7 @@ namespace OblaRio
 											switch (inType)
 											{
 												case 1:
-													wbuf = ((Int16)wbufL);
+													wbuf = wbufL;
 													break;
 												case 2:
 													// Summed in int before dividing, so two shorts
@@ -462,7 +462,7 @@ namespace OblaRio
 													wbuf = ((Int16)((wbufR + wbufL) / 2));
 													break;
 												default:
-													wbuf = ((Int16)wbufR);
+													wbuf = wbufR;
 													break;
 											}
 											outStream.Write(BitConverter.GetBytes(wbuf), 0, 2);

@@ -69,23 +69,23 @@ namespace OblaRio
 				}
 				if (texts.Length >= 3)
 				{
-					param.mVolume = (uint)UInt32.Parse(texts[2]);
+					param.mVolume = UInt32.Parse(texts[2]);
 				}
 				if (texts.Length >= 4)
 				{
-					param.mSampleRate = (uint)UInt32.Parse(texts[3]);
+					param.mSampleRate = UInt32.Parse(texts[3]);
 				}
 				if (texts.Length >= 5)
 				{
-					param.mBit = (uint)UInt32.Parse(texts[4]);
+					param.mBit = UInt32.Parse(texts[4]);
 				}
 				if (texts.Length >= 6)
 				{
-					param.mChannel = (uint)UInt32.Parse(texts[5]);
+					param.mChannel = UInt32.Parse(texts[5]);
 				}
 				if (texts.Length >= 7)
 				{
-					param.mDataSize = (uint)UInt32.Parse(texts[6]);
+					param.mDataSize = UInt32.Parse(texts[6]);
 				}
 				paramItems.Add(param);
 			}
@@ -119,13 +119,13 @@ namespace OblaRio
 			{
 				//No Hit then add
 				WavVolItem param = new WavVolItem();
-				param.mFileName = (string)inFileName;
-				param.mText = (string)"";
-				param.mVolume = (uint)inVol;
-				param.mSampleRate = (uint)inSampleRate;
-				param.mBit = (uint)inBit;
-				param.mChannel = (uint)inCh;
-				param.mDataSize = (uint)inDataSize;
+				param.mFileName = inFileName;
+				param.mText = "";
+				param.mVolume = inVol;
+				param.mSampleRate = inSampleRate;
+				param.mBit = inBit;
+				param.mChannel = inCh;
+				param.mDataSize = inDataSize;
 				paramItems.Add(param);
 			}
 		}
