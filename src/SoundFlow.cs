@@ -611,7 +611,7 @@ namespace OblaRio
             else if (inNum == VAR_ACC) retNum = VAR_ID_ACC;
             else if (inNum.IndexOf(VAR_TIMER) == 0) {
                 ushort num = ushort.Parse(inNum.Substring(3));
-                if (1 <= num && num <= 4) {
+                if (1 <= num && num <= SIZE_TIMER) {
                     retNum = (ushort)(VAR_ID_TIMER1 + (num - 1));
                 }
                 else
@@ -621,7 +621,7 @@ namespace OblaRio
             }
             else if (inNum.IndexOf(VAR_SHARE) == 0) {
                 ushort num = ushort.Parse(inNum.Substring(5));
-                if (1 <= num && num <= 8) {
+                if (1 <= num && num <= SIZE_GLOBALMEM) {
                     retNum = (ushort)(VAR_ID_SHARE1 + (num - 1));
                 }
                 else
@@ -632,7 +632,7 @@ namespace OblaRio
             else if (inNum.IndexOf(VAR_LOCAL) == 0)
             {
                 ushort num = ushort.Parse(inNum.Substring(5));
-                if (1 <= num && num <= 8)
+                if (1 <= num && num <= SIZE_LOCALMEM)
                 {
                     retNum = (ushort)(VAR_ID_LOCAL1 + (num - 1));
                 }
@@ -869,7 +869,7 @@ namespace OblaRio
             else if (inNum.IndexOf(VAR_SHARE) == 0)
             {
                 ushort num = ushort.Parse(inNum.Substring(5));
-                if (1 <= num && num <= 8)
+                if (1 <= num && num <= SIZE_GLOBALMEM)
                 {
                     outNum = ExGetShareMemory(num - 1).ToString();
                 }
@@ -881,7 +881,7 @@ namespace OblaRio
             else if (inNum.IndexOf(VAR_LOCAL) == 0)
             {
                 ushort num = ushort.Parse(inNum.Substring(5));
-                if (1 <= num && num <= 8)
+                if (1 <= num && num <= SIZE_LOCALMEM)
                 {
                     outNum = gLocalMem[num - 1].ToString();
                 }
@@ -973,7 +973,7 @@ namespace OblaRio
                     }
                     else
                     {
-                        outpWords[word_count] = ">";
+                        outpWords[word_count] = OPE_BIGGER;
                     }
                     word_count++;
                 }
@@ -1127,9 +1127,8 @@ namespace OblaRio
         bool eval(string inExp)
         {
             int i = 0;
-            int l = inExp.Length;
             int[] k = new int[3];
-            bool flag = false;
+            bool ret = false;
 
             string[] words = new string[4];
 
@@ -1151,29 +1150,29 @@ namespace OblaRio
             }
             if (words[1] == OPE_EQUAL)
             {
-                flag = (k[0] == k[1]);
+                ret = (k[0] == k[1]);
             }
             else if (words[1] == OPE_BEQUAL)
             {
-                flag = (k[0] >= k[1]);
+                ret = (k[0] >= k[1]);
             }
             else if (words[1] == OPE_BIGGER)
             {
-                flag = (k[0] > k[1]);
+                ret = (k[0] > k[1]);
             }
             else if (words[1] == OPE_LEQUAL)
             {
-                flag = (k[0] <= k[1]);
+                ret = (k[0] <= k[1]);
             }
             else if (words[1] == OPE_LOWER)
             {
-                flag = (k[0] < k[1]);
+                ret = (k[0] < k[1]);
             }
             else if (words[1] == OPE_NOTEQUAL)
             {
-                flag = (k[0] != k[1]);
+                ret = (k[0] != k[1]);
             }
-            return flag;
+            return ret;
         }
 
         // 内部関数
