@@ -7,8 +7,9 @@ using Xunit;
 
 namespace OblaRio.Tests
 {
-    // The decoder over serial (J17 to J20), against the decoder stand-in (stubs/decoder) on a
-    // pseudo-terminal; tests/run preloads the library that lets Mono's SerialPort open it.
+    // The decoder over serial (write, decoder tab, detection, CV programming), against the decoder
+    // stand-in (stubs/decoder) on a pseudo-terminal; tests/run preloads the library that lets Mono's
+    // SerialPort open it.
     public class DecoderTests : IDisposable
     {
         readonly string link = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());

@@ -62,7 +62,7 @@ namespace OblaRio.Tests
         }
     }
 
-    // The project jobs J2 to J8 and the sound-file list rows.
+    // The project jobs (settings, new, open, save, import) and the sound-file list rows.
     public class ProjectJobTests : IDisposable
     {
         readonly string dir = Dialogs.TempDir();

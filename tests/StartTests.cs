@@ -5,7 +5,7 @@ using Xunit;
 
 namespace OblaRio.Tests
 {
-    // The start (J1): the main window as the program builds and loads it.
+    // The start: the main window as the program builds and loads it.
     public class StartTests
     {
         [Fact]
