@@ -670,7 +670,7 @@ namespace OblaRio
                 // Reads up to five recent entries and stops at the first empty one. Each entry's
                 // Tag holds its slot number, which the click handler uses to look the file up
                 // again.
-                for (int i = 0; i < 5; i++)
+                for (int i = 0; i < ParamManager.MaxRecentFiles; i++)
                 {
                     if (gAppSettings.GetRecentFile(i) != "")
                     {
