@@ -1267,9 +1267,10 @@ namespace OblaRio
         private string GenerateFileInfo_Stream(Stream inStream)
         {
             string fileInformation = "";
-            // File IDs start at 10 and rise by one per mDataList entry in list order, so IDs below that value stay free for the fixed entries written by
-            // ExportDSFS. This method is the only place mFileID is assigned, so it must run before
-            // any code that writes hex file names.
+            // File IDs start at 10 and rise by one per mDataList entry in list order, so IDs below
+            // that value stay free for the fixed entries written by ExportDSFS. This method is the
+            // only place mFileID is assigned, so it must run before any code that writes hex file
+            // names.
             int fileID = 10;
             foreach (var item in this.mDataList)
             {
