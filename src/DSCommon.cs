@@ -101,8 +101,8 @@ namespace OblaRio
         }
 
         /// <summary>
-        /// True for the names SoundFlow.func_set writes: aux0-aux8, share1-share7, local1-local7
-        /// and tmr1-tmr3 (its checks are num &lt; SIZE_AUXOUT (9), 1 &lt;= num &lt; SIZE_GLOBALMEM,
+        /// True for the names SoundFlow.func_set writes: aux0-aux8, share1-share8, local1-local8
+        /// and tmr1-tmr4 (its checks are num &lt; SIZE_AUXOUT (9), 1 &lt;= num &lt;= SIZE_GLOBALMEM,
         /// SIZE_LOCALMEM (8) and SIZE_TIMER (4)).
         /// </summary>
         public static bool CheckSFValueName(string inName)
@@ -114,15 +114,15 @@ namespace OblaRio
             }
             else if (inName.IndexOf("share") == 0)
             {
-                return ushort.TryParse(inName.Substring(5), out num) && num >= 1 && num < 8;
+                return ushort.TryParse(inName.Substring(5), out num) && num >= 1 && num <= 8;
             }
             else if (inName.IndexOf("local") == 0)
             {
-                return ushort.TryParse(inName.Substring(5), out num) && num >= 1 && num < 8;
+                return ushort.TryParse(inName.Substring(5), out num) && num >= 1 && num <= 8;
             }
             else if (inName.IndexOf("tmr") == 0)
             {
-                return ushort.TryParse(inName.Substring(3), out num) && num >= 1 && num < 4;
+                return ushort.TryParse(inName.Substring(3), out num) && num >= 1 && num <= 4;
             }
             return false;
         }

@@ -1131,6 +1131,8 @@ namespace OblaRio
 
         private void toolStripMenuItemSoundFlowExport_Click(object sender, EventArgs e)
         {
+            SaveSoundFlowTemp(false);
+
             if (listViewFlowTree.SelectedItems.Count > 0)
             {
                 int fileListIndex = GetFileListIndex(listViewFlowTree.SelectedItems[0].SubItems[0].Text);

@@ -339,6 +339,10 @@ namespace OblaRio
                     }
 
                     iForm.labelDescription.Text = "Exporting Data...";
+                    //Save edited sound flow data and current information, as Export UF2 does.
+                    SaveSoundFlowTemp(false);
+                    SetSoundDataInfo();
+                    SetCVDataInfo(CVDEFAULTFILE);
                     bool result = ExportUF2(temporaryUpFilename, false);
                     if (result == false)
                     {

@@ -25,9 +25,9 @@ namespace OblaRio.Tests
         [Fact]
         public void SetNamesByFuncSetRanges()
         {
-            foreach (string name in new[] { "aux0", "aux8", "share1", "local7", "tmr3" })
+            foreach (string name in new[] { "aux0", "aux8", "share1", "share8", "local8", "tmr4" })
                 Assert.True(DSCommon.CheckSFValueName(name), name);
-            foreach (string name in new[] { "aux9", "share0", "share8", "local8", "tmr4", "spd", "auxa" })
+            foreach (string name in new[] { "aux9", "share0", "share9", "local9", "tmr5", "spd", "auxa" })
                 Assert.False(DSCommon.CheckSFValueName(name), name);
         }
     }

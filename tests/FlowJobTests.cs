@@ -128,9 +128,10 @@ namespace OblaRio.Tests
                 Assert.Equal(new[] { "b.csv", "c.csv" }, tree.Items.Cast<ListViewItem>().Select(i => i.Text));
 
                 Select(tree, "c.csv");
+                f.Press("buttonAddFlowItem_Click");
                 string export = Path.Combine(Dialogs.TempDir(), "out.csv");
                 Dialogs.Answer(() => f.Press("toolStripMenuItemSoundFlowExport_Click"), Dialogs.File(export));
-                Assert.Equal(Flow(f, "c.csv"), File.ReadAllText(export));
+                Assert.Equal("wait,100,,,\r\necho,,,\r\necho,\r\n", File.ReadAllText(export));
 
                 Dialogs.Answer(() => f.Press("toolStripMenuItem_DeleteFlow_Click"), Dialogs.Yes);
                 Assert.Equal(new[] { "b.csv" }, tree.Items.Cast<ListViewItem>().Select(i => i.Text));
